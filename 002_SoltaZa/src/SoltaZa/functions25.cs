@@ -1,0 +1,18 @@
+using XSharp;
+
+namespace SoltaZa
+{
+   public static partial class Functions
+   {
+      public static __Usual Print(PrintParameters printParameters)
+      {
+         // Ordinal, case-sensitive match; a null TemplateType simply does not match.
+         if (printParameters.TemplateType == "HRH")
+         {
+         }
+
+         object nothing = null;
+         return nothing;
+      }
+   }
+}
