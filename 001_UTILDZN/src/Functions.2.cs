@@ -3,12 +3,12 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using XSharp;
 using VO;
-using ISSAMO.Core.RozhraniaDB;
 using ISSAMO.Core;
 using vs2012lib;
 using Core = XSharp.Core.Functions;
 using RT = XSharp.RT.Functions;
 using Globals = Global.Functions;
+using static Utilities.Functions;
 
 namespace UTILDZN
 {
@@ -335,7 +335,7 @@ namespace UTILDZN
             // on the contents of the local autlogin file.
             if (Globals.G_THINK || Core.Lower(Globals.SQL_KOD_LOGIN) == "devuser")
             {
-                if (Core.At("autlogin", Core.Lower(Core.MemoRead("c:\\_devuser\\autlogin.sql"))) < 0)
+                if (Core.At("autlogin", Core.Lower(Core.MemoRead("c:\\_devuser\\autlogin.sql"))) == 0)
                 {
                     OZT("Nová verzia", "Nová verzia cez " + verziaPoloha + ": " + verzia);
                 }

@@ -5,9 +5,7 @@ using XSharp;
 using XSharp.Internal;
 using vs2012lib;
 using VO;
-using XSharp.RDD;
-using XSharp.RDD.Enums;
-using XSharp.RDD.Support;
+using static Utilities.Functions;
 using RT = XSharp.RT;
 using Core = XSharp.Core;
 #pragma warning disable 219

@@ -12,7 +12,7 @@ namespace SoltaZa
          }
 
          object nothing = null;
-         return nothing;
+         return new __Usual(nothing);
       }
    }
 }

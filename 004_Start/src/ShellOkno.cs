@@ -1,0 +1,99 @@
+using System;
+using System.Text.RegularExpressions;
+using XSharp;
+using VO;
+using RT = XSharp.RT.Functions;
+using Globals = Global.Functions;
+
+namespace Start
+{
+    /// <summary>
+    /// The main window: the register of taxpayers (EVIDPOPL), the owner of the data windows, with the
+    /// methods they send to their Owner and the menu of the register-wide functions.
+    /// </summary>
+    public class ShellOkno : DataWindow
+    {
+        public __Usual IdentRodcis;
+        public __Usual IdentPriezvisko;
+        public __Usual IdentKs;
+
+        public ShellOkno() : base(__Usual._NIL)
+        {
+            Caption = "[Evidencia poplatníkov]";
+            Use(new SQLSelect("select * from EVIDPOPL order by rodcis", Globals.oSpojenie1));
+            Menu m = new Menu();
+            m.AddItem(1001, "AllowEmailSending", "Povoliť e-maily", "Funkcie");
+            m.AddItem(1002, "EO_KontrolujUlice", "Kontrola ulíc", "Funkcie");
+            m.AddItem(1009, "Koniec", "Koniec");
+            Menu = m;
+        }
+
+        public __Usual AllowEmailSending()
+        {
+            __Usual result = UTILDZN.Functions.AllowEmailSending();
+            Use(new SQLSelect(Server is SQLSelect s ? s.SQLString : "select * from EVIDPOPL order by rodcis", Globals.oSpojenie1));
+            return result;
+        }
+
+        public __Usual EO_KontrolujUlice() => UTILDZN.Functions.EO_KontrolujUlice();
+
+        public __Usual Koniec() => EndWindow();
+
+        /// <summary>Runs the statement inside the transaction begun on first use; false and a message on failure.</summary>
+        public __Usual StmtExec(string sql)
+        {
+            Globals.oSpojenie1.BeginTransaction();
+            SQLStatement oStmt = new SQLStatement(sql, Globals.oSpojenie1);
+            if (!oStmt.Execute())
+            {
+                new ErrorBox(this, sql + "\r\n\r\n" + RT.AsString(oStmt.Status)).Show();
+                return false;
+            }
+            return true;
+        }
+
+        public __Usual Commit() => Globals.oSpojenie1.Commit();
+
+        public __Usual Rollback() => Globals.oSpojenie1.Rollback();
+
+        /// <summary>Writes one row into the journal inside the open transaction.</summary>
+        public __Usual P_Zurnal(__Usual tmst, __Usual ccod, __Usual rod, __Usual zauctZUR, __Usual zauctD, __Usual table,
+            __Usual newSETfields, __Usual uct_predpis, __Usual platodoklad)
+        {
+            Globals.oSpojenie1.BeginTransaction();
+            SQLStatement oStmt = new SQLStatement("insert into ZURNAL (TMST, CCODE, RODCIS, ZAUCTZUR, ZAUCTD, TABULKA, NOVEHODNOTY, UCT_PREDPIS, PLATODOKLAD, DATUM) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                Globals.oSpojenie1);
+            return oStmt.Execute(tmst, ccod, rod, zauctZUR, zauctD, table, newSETfields, uct_predpis, platodoklad, new __Date(DateTime.Today));
+        }
+
+        /// <summary>The condition between WHERE and ORDER BY.</summary>
+        public __Usual ZistiWhere(string sqlString)
+        {
+            Match m = Regex.Match(sqlString ?? "", @"\swhere\s+(.*?)(\sorder\s+by\s|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return m.Success ? m.Groups[1].Value.Trim() : "";
+        }
+
+        /// <summary>Keeps the selected taxpayer's rodcis and name and the given ks for the next new record.</summary>
+        public __Usual ZistiIdentUdaje(__Usual ks)
+        {
+            IdentRodcis = FIELDGET("RODCIS");
+            IdentPriezvisko = FIELDGET("PRIEZVISKO");
+            IdentKs = ks;
+            return __Usual._NIL;
+        }
+
+        public __Usual WarningMessage(string title, string text)
+        {
+            TextBox box = new TextBox(this, title, text);
+            box.Type = TextBox.BOXICONEXCLAMATION;
+            box.Show();
+            return __Usual._NIL;
+        }
+
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            System.Windows.Forms.Application.Exit();
+        }
+    }
+}
