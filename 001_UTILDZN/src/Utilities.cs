@@ -108,5 +108,17 @@ namespace Utilities
                 return false;
             }
         }
+
+        /// <summary>Reopens a record window on its selection: the job of UTILDZN's SP4_ReOpenDzNOkno.</summary>
+        public static __Usual SP4_ReOpenPoplatokOkno(__Usual goToRecno, __Usual timeStamp, __Usual u3, __Usual u4, __Usual u5, object browser)
+        {
+            return UTILDZN.Functions.SP4_ReOpenDzNOkno(goToRecno, timeStamp, new __Usual(browser));
+        }
+
+        /// <summary>An amount in euro cut to cents.</summary>
+        public static __Usual EuroOdsekni(__Usual amount) => RT.Round(amount, 2);
+
+        /// <summary>An amount rounded to cents.</summary>
+        public static __Usual ZaokrDualSk(__Usual amount) => RT.Round(amount, 2);
     }
 }

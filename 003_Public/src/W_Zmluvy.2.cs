@@ -136,7 +136,7 @@ public partial class W_Zmluvy : DataWindow
 		SQLSelect oPolP = new SQLSelect("select * from CisZml", G.oSpojenie1);
 		oPolP.Execute();
 
-		if (!(bool)U.ShowSelError_xide(false, false, oPolP))
+		if ((bool)U.ShowSelError_xide(false, false, oPolP))
 		{
 			while (!(bool)oPolP.EoF)
 			{

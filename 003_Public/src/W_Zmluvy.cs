@@ -812,7 +812,7 @@ public virtual __Usual zvyspok
 			// and not the one just saved.
 			NaplnZmluvy();
 			// The status line is refreshed last so it reports the record position after the move.
-			StavRiadok(oAktBrowser);
+			StavRiadok(new __Usual(oAktBrowser));
 		}
 		return __Usual._NIL;
 	}
@@ -845,7 +845,7 @@ public virtual __Usual zvyspok
 			XSharp.RT.Functions.Send(server, "skip", -1);
 			XSharp.RT.Functions.Send(Global.Functions.oHodinyOkno, "hide");
 			NaplnZmluvy();
-			StavRiadok(oAktBrowser);
+			StavRiadok(new __Usual(oAktBrowser));
 		}
 		return __Usual._NIL;
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using XSharp;
 using VO;
@@ -24,6 +25,7 @@ namespace Start
             Menu m = new Menu();
             m.AddItem(1001, "AllowEmailSending", "Povoliť e-maily", "Funkcie");
             m.AddItem(1002, "EO_KontrolujUlice", "Kontrola ulíc", "Funkcie");
+            m.AddItem(1011, "Zmluvy", "Zmluvy", "Poplatky");
             m.AddItem(1009, "Koniec", "Koniec");
             Menu = m;
         }
@@ -39,12 +41,35 @@ namespace Start
 
         public __Usual Koniec() => EndWindow();
 
-        /// <summary>Runs the statement inside the transaction begun on first use; false and a message on failure.</summary>
-        public __Usual StmtExec(string sql)
+        public __Usual Zmluvy() => OpenWindow("zmluvy", oServer => new W_Zmluvy(this, __Usual._NIL, oServer, __Usual._NIL));
+
+        /// <summary>Opens a window over the table's records of the selected taxpayer.</summary>
+        private __Usual OpenWindow(string table, Func<SQLSelect, Window> create)
         {
+            if (Server.EoF)
+            {
+                return __Usual._NIL;
+            }
+            Globals.G_RODCIS = FIELDGET("RODCIS");
+            Globals.G_FORMAT = new __Array(new __Usual[] { table });
+            Globals.FORMATNAME = table;
+            // The condition stays in the SQL text: the windows re-run SQLString and cut its WHERE part.
+            SQLSelect oServer = new SQLSelect("select * from " + table + " where rodcis=" + XSharp.Core.Functions.AllTrim(RT.Str(Globals.G_RODCIS)) + " order by rodcis1", Globals.oSpojenie1);
+            Window oWindow = create(oServer);
+            oWindow.Show();
+            return oWindow;
+        }
+
+        /// <summary>
+        /// Runs the statement (the first argument; the others are the values of its ? markers) inside the
+        /// transaction begun on first use; false and a message on failure.
+        /// </summary>
+        public __Usual StmtExec(params __Usual[] args)
+        {
+            string sql = (string)args[0];
             Globals.oSpojenie1.BeginTransaction();
             SQLStatement oStmt = new SQLStatement(sql, Globals.oSpojenie1);
-            if (!oStmt.Execute())
+            if (!oStmt.Execute(args.Skip(1).ToArray()))
             {
                 new ErrorBox(this, sql + "\r\n\r\n" + RT.AsString(oStmt.Status)).Show();
                 return false;

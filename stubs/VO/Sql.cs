@@ -355,10 +355,11 @@ namespace VO
 
         private static __Usual ColumnValue(IDataRecord reader, int i)
         {
-            object raw = reader.GetValue(i);
-            if (raw == null || raw is DBNull) return __Usual._NIL;
+            if (reader.IsDBNull(i)) return __Usual._NIL;
             string type = (reader.GetDataTypeName(i) ?? "").ToUpperInvariant();
-            if (type.StartsWith("DATE")) return ToDate(raw.ToString());
+            // The provider would parse a DATE column itself: the text is read as it is stored.
+            if (type.StartsWith("DATE")) return ToDate(reader.GetString(i));
+            object raw = reader.GetValue(i);
             if (type.StartsWith("INT") && (raw is long || raw is int)) return new __Usual(raw);
             if (type.StartsWith("NUMERIC") || type.StartsWith("DECIMAL") || type.StartsWith("REAL") ||
                 type.StartsWith("MONEY") || type.StartsWith("FLOAT") || type.StartsWith("DOUBLE"))

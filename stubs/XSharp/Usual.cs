@@ -93,6 +93,9 @@ namespace XSharp
             return Number(a.AsDouble + b.AsDouble, a.IsInteger && b.IsInteger);
         }
 
+        // A string joined with a usual stays a string, as X# gives it to a string variable.
+        public static string operator +(string a, __Usual b) => a + (b.IsNil ? "" : RT.Functions.AsString(b));
+
         public static __Usual operator -(__Usual a, __Usual b)
         {
             if (a.value is __Date d1 && b.value is __Date d2) return d1 - d2;
