@@ -260,7 +260,8 @@ namespace VO
             };
             Grid.SelectionChanged += (s, e) =>
             {
-                if (!filling && Grid.CurrentRow != null) owner.Server?.GoTo(Grid.CurrentRow.Index + 1);
+                // Only the user moves the record: the grid also selects rows when it is shown.
+                if (!filling && Grid.ContainsFocus && Grid.CurrentRow != null) owner.Server?.GoTo(Grid.CurrentRow.Index + 1);
             };
         }
 
