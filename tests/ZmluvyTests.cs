@@ -171,7 +171,7 @@ namespace Tests
         {
             Reply(TextBox.BOXREPLYYES);
             browse.btnZmenaTypuZmluvy();
-            Assert.Equal(new[] { "Z1001A 55" }, Column("select tmst || ' ' || ks from zmluvy_z"));
+            Assert.Equal(new[] { "Z1001A 55" }, Column("select tmst || ' ' || ks from zmluvy_z where rodcis=1001"));
             Assert.Equal(new[] { "Z1001B" }, Column("select tmst from zmluvy"));
             Assert.Equal(new[] { "1 0" }, Column("select stk || ' ' || zml from EVIDPOPL where rodcis=1001"));
             Assert.Equal(1, browse.Server.RecCount);

@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 
+namespace Norrelin.Public;
+
 public partial class ContractDataWindow : VO.DataWindow
 {
     public virtual XSharp.__Usual UpdateContract(params XSharp.__Usual[] x)

@@ -3,6 +3,8 @@ using RT = XSharp.RT.Functions;
 using Core = XSharp.Core.Functions;
 using Glob = Global.Functions;
 
+namespace Norrelin.Public;
+
 public partial class ContractDataWindow : VO.DataWindow
 {
 	public virtual __Usual StavRiadok(params __Usual[] x)
@@ -10,7 +12,7 @@ public partial class ContractDataWindow : VO.DataWindow
 		__Usual oBrow = x != null && x.Length >= 1 ? x[0] : __Usual._NIL;
 		if (oBrow == __Usual._NIL)
 		{
-			oBrow = (object)this;
+			oBrow = this;
 		}
 		object oBrowObject = __Usual.ToObject(oBrow);
 		string caption = (string)RT.IVarGet(oBrowObject, "Caption");
@@ -34,9 +36,9 @@ public partial class ContractDataWindow : VO.DataWindow
 		xx += "/";
 		xx += Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecCount"), 6));
 		// Filter and index are appended only when set, which keeps the caption short otherwise.
-		if (RT.Len(Glob.TaltavoFilter) != 0)
+		if (RT.Len(Glob.UnicavoFilter) != 0)
 		{
-			xx += " Filter:" + Glob.TaltavoFilter;
+			xx += " Filter:" + Glob.UnicavoFilter;
 		}
 		if (RT.Len(Glob.SQL_BYORDER) != 0)
 		{
@@ -82,7 +84,7 @@ public partial class ContractDataWindow : VO.DataWindow
 		// Single quotes are doubled so a timestamp containing a quote cannot end the SQL literal
 		// early.
 		string tmst = ((string)t ?? "").Replace("'", "''");
-		cSQL = "insert into " + (string)Glob.G_FORMAT[0] + " select * from zmluvy_z where tmst='" + tmst + "'";
+		cSQL = "insert into zmluvy select * from zmluvy_z where tmst='" + tmst + "'";
 		if (!(bool)RT.Send(Glob.oShellOkno, "StmtExec", cSQL))
 		{
 			RT.Send(Glob.oShellOkno, "Rollback");

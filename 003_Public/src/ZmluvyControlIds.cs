@@ -103,4 +103,74 @@ internal static class ZmluvyControlIds
 
     #endregion
 
+    #region ContractDataWindow
+
+    internal const int CONTRACT_RODCIS1 = 100;
+    internal const int CONTRACT_POR_CIS = 101;
+    internal const int CONTRACT_ROK = 102;
+    internal const int CONTRACT_TYP_ZML = 103;
+    internal const int CONTRACT_STREDISKO = 104;
+    internal const int CONTRACT_RODCIS = 105;
+    internal const int CONTRACT_SURNAMEEDIT = 106;
+    internal const int CONTRACT_KSEDIT = 107;
+    internal const int CONTRACT_PRAV = 108;
+    internal const int CONTRACT_EVCEDIT = 109;
+    internal const int CONTRACT_POV_UCEL = 110;
+    internal const int CONTRACT_PREDMET = 111;
+    internal const int CONTRACT_PARCCISLO = 112;
+    internal const int CONTRACT_KINDCOMBO = 113;
+    internal const int CONTRACT_PLATNOD = 114;
+    internal const int CONTRACT_PLATNDO = 115;
+    internal const int CONTRACT_YEARFROMEDIT = 116;
+    internal const int CONTRACT_YEARTOEDIT = 117;
+    internal const int CONTRACT_DODATOK = 118;
+    internal const int CONTRACT_CONTRACTKEDIT = 119;
+    internal const int CONTRACT_AKTDODAT = 120;
+    internal const int CONTRACT_VYMERA = 121;
+    internal const int CONTRACT_RATEEDIT = 122;
+    internal const int CONTRACT_CELK_CENA = 123;
+    internal const int CONTRACT_PERC1 = 124;
+    internal const int CONTRACT_PERC2 = 125;
+    internal const int CONTRACT_TAXEDIT = 126;
+    internal const int CONTRACT_PAIDTAXEDIT = 127;
+    internal const int CONTRACT_INCREASEDTAXEDIT = 128;
+    internal const int CONTRACT_POKUTY = 129;
+    internal const int CONTRACT_PAIDPENALTIESEDIT = 130;
+    internal const int CONTRACT_INCREASEDPENALTIESEDIT = 131;
+    internal const int CONTRACT_SPOLU = 132;
+    internal const int CONTRACT_EP_DAN = 133;
+    internal const int CONTRACT_EUHRP_DAN = 134;
+    internal const int CONTRACT_ESPOLU = 135;
+    internal const int CONTRACT_CORRECTIONCHECK = 136;
+    internal const int CONTRACT_UKONCENIE = 137;
+    internal const int CONTRACT_UPR_NEXT_ROK = 138;
+    internal const int CONTRACT_NOTEEDIT = 139;
+    internal const int CONTRACT_PAYMENTAMOUNTEDIT = 140;
+    internal const int CONTRACT_PREV_PRAV = 141;
+    internal const int CONTRACT_DECISIONEVCEDIT = 142;
+    internal const int CONTRACT_POV_DAT = 143;
+    internal const int CONTRACT_PODPISAL = 144;
+    internal const int CONTRACT_PODPISAL1 = 145;
+    internal const int CONTRACT_ZPICO = 146;
+    internal const int CONTRACT_PARTYNAMEEDIT = 147;
+    internal const int CONTRACT_ZPULICA = 148;
+    internal const int CONTRACT_ZPMESTO = 149;
+    internal const int CONTRACT_ZPICO1 = 150;
+    internal const int CONTRACT_PARTY2NAMEEDIT = 151;
+    internal const int CONTRACT_ZPULICA1 = 152;
+    internal const int CONTRACT_ZPMESTO1 = 153;
+    internal const int CONTRACT_BTNOK = 154;
+    internal const int CONTRACT_BTNINSERTUCTOZMLUVY = 155;
+    internal const int CONTRACT_BTNZMENATYPUZMLUVY = 156;
+
+    #endregion
+
+    #region DialogZmenaVlastnika
+
+    internal const int ZMENAVLASTNIKA_RODCIS = 100;
+    internal const int ZMENAVLASTNIKA_BTNOK = 101;
+    internal const int ZMENAVLASTNIKA_BTNNAVRAT = 102;
+
+    #endregion
+
 }

@@ -48,6 +48,8 @@ namespace VO
             return true;
         }
 
+        public static implicit operator __Usual(SQLConnection c) => new __Usual(c);
+
         public static string PathOf(string database) => Path.Combine(DataFolder, database + ".db");
 
         public bool BeginTransaction()
@@ -314,10 +316,10 @@ namespace VO
             }
         }
 
-        public SQLSelect(__Usual sql, SQLConnection connection)
+        public SQLSelect(__Usual sql, __Usual connection)
         {
             SQLString = (string)sql;
-            this.connection = connection;
+            this.connection = (SQLConnection)__Usual.ToObject(connection);
             Execute();
         }
 

@@ -15,7 +15,7 @@ namespace XSharp.Core
         public static string RTrim(string s) => (s ?? "").TrimEnd();
         public static string Upper(string s) => (s ?? "").ToUpper();
         public static string Lower(string s) => (s ?? "").ToLower();
-        public static string Space(int n) => new string(' ', Math.Max(0, n));
+        public static string Space(uint n) => new string(' ', (int)n);
         public static bool Instr(string needle, string haystack) => (haystack ?? "").Contains(needle ?? "");
 
         /// <summary>Position of needle in haystack from 1, 0 when absent.</summary>
