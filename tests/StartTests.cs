@@ -73,5 +73,17 @@ namespace Tests
             shell.Commit();
             Assert.Equal(new[] { "T2" }, Column("select TMST from ZURNAL"));
         }
+
+        [Fact]
+        public void Verejne_priestranstvo_lists_the_selected_taxpayers_rows()
+        {
+            Shell().Server.GoTo(2);
+            var verej = (W_Verej)__Usual.ToObject(shell.MenuCommand("Verej"));
+            Assert.Equal("[Verej]", verej.Caption);
+            Assert.Equal(1, verej.Server.RecCount);
+            Assert.Equal("Terasa", (string)verej.FIELDGET("VYUZITIE"));
+            Assert.Equal(verej.Server.FieldNames.Count, verej.Browser.Grid.Columns.Count);
+            verej.Dispose();
+        }
     }
 }

@@ -5,7 +5,7 @@ using VO;
 /// Dialog for contract report settings. Only control fields and result fields are declared here, so
 /// nothing in this class copies control state into the E_ fields.
 /// </summary>
-public class DialogEsona : DialogWindow
+public partial class DialogEsona : DialogWindow
 {
     protected PushButton oCCbtnOK;
     protected SingleLineEdit oDCRodcis;

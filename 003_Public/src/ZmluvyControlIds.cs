@@ -173,4 +173,28 @@ internal static class ZmluvyControlIds
 
     #endregion
 
+    #region DialogEsona
+
+    internal const int DIALOGESONA_TXTOD = 100;
+    internal const int DIALOGESONA_RODCIS = 101;
+    internal const int DIALOGESONA_DATUMDO = 102;
+    internal const int DIALOGESONA_CMBTYPZMLUVY = 103;
+    internal const int DIALOGESONA_CHKNADOBA = 104;
+    internal const int DIALOGESONA_CHKSUBJEKT = 105;
+    internal const int DIALOGESONA_CHKSUBJEKTNEHNUTELNOST = 106;
+    internal const int DIALOGESONA_CHKNEHNUTELNOST = 107;
+    internal const int DIALOGESONA_CHKROZHODNUTIE = 108;
+    internal const int DIALOGESONA_CHKPOROVNAJ = 109;
+    internal const int DIALOGESONA_CHKBLOKUJIDNEHNUTELNOST = 110;
+    internal const int DIALOGESONA_CHKBLOKUJIDNADOBA = 111;
+    internal const int DIALOGESONA_CHKBLOKUJPREDPIS = 112;
+    internal const int DIALOGESONA_CHKBLOKUJSPLATKY = 113;
+    internal const int DIALOGESONA_CHKBLOKUJNEDOPL = 114;
+    internal const int DIALOGESONA_CHKBLOKUJDOVPREDPIS = 115;
+    internal const int DIALOGESONA_CHKBLOKUJPOKUTU = 116;
+    internal const int DIALOGESONA_BTNOK = 117;
+    internal const int DIALOGESONA_BTNNAVRAT = 118;
+
+    #endregion
+
 }

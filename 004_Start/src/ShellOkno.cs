@@ -27,6 +27,7 @@ namespace Start
             m.AddItem(1002, "EO_KontrolujUlice", "Kontrola ulíc", "Funkcie");
             m.AddItem(1011, "Zmluvy", "Zmluvy", "Poplatky");
             m.AddItem(1012, "Zmluvy_z", "Zmluvy_z", "Poplatky");
+            m.AddItem(1013, "Verej", "Verejné priestranstvo", "Poplatky");
             m.AddItem(1009, "Koniec", "Koniec");
             Menu = m;
         }
@@ -45,6 +46,8 @@ namespace Start
         public __Usual Zmluvy() => OpenWindow("zmluvy", oServer => new W_Zmluvy(this, __Usual._NIL, oServer, __Usual._NIL));
 
         public __Usual Zmluvy_z() => OpenWindow("zmluvy_z", oServer => new Norrelin.Public.ContractDataWindow(this, __Usual._NIL, oServer, __Usual._NIL));
+
+        public __Usual Verej() => OpenWindow("verej", oServer => new W_Verej(this, __Usual._NIL, oServer, __Usual._NIL));
 
         /// <summary>Opens a window over the table's records of the selected taxpayer.</summary>
         private __Usual OpenWindow(string table, Func<SQLSelect, Window> create)
