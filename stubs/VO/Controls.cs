@@ -123,9 +123,15 @@ namespace VO
 
     public class CheckBox : Control
     {
+        private bool assigning;
+
         public CheckBox(__Usual oOwner, int id) : base(oOwner, id, new System.Windows.Forms.CheckBox { AutoSize = true })
         {
-            ((System.Windows.Forms.CheckBox)Native).CheckedChanged += (s, e) => Owner?.PreValidate(new __Usual(this));
+            // Only the user's click validates: an assigned value does not.
+            ((System.Windows.Forms.CheckBox)Native).CheckedChanged += (s, e) =>
+            {
+                if (!assigning) Owner?.PreValidate(new __Usual(this));
+            };
         }
 
         protected override string Caption { set => Native.Text = value ?? ""; }
@@ -141,7 +147,9 @@ namespace VO
                 bool on = o is bool b ? b
                     : o is string s ? new[] { ".T.", "T", "Y" }.Contains(s.Trim().ToUpperInvariant())
                     : value.IsNumber && (double)value != 0;
+                assigning = true;
                 ((System.Windows.Forms.CheckBox)Native).Checked = on;
+                assigning = false;
             }
         }
     }
