@@ -32,7 +32,7 @@ namespace Tests
         }
 
         private static ContractDataWindow EditForm() => Application.OpenForms.OfType<ContractDataWindow>().Last(w => w.Caption.StartsWith("[Zmluvy_z-oprava]"));
-        private static VO.Control Ctl(object window, string name) => (VO.Control)RT.IVarGet(window, name).Value;
+        private static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(RT.IVarGet(window, name));
 
         private ContractDataWindow Edit()
         {

@@ -30,7 +30,7 @@ namespace Tests
         }
 
         private static W_Zmluvy EditForm() => Application.OpenForms.OfType<W_Zmluvy>().Last(w => w.Caption.StartsWith("[Zmluvy-oprava]"));
-        private static VO.Control Ctl(object window, string name) => (VO.Control)RT.IVarGet(window, name).Value;
+        private static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(RT.IVarGet(window, name));
 
         [Fact]
         public void Zmluvy_lists_the_selected_taxpayers_contracts()

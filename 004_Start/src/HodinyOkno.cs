@@ -20,9 +20,6 @@ namespace Start
             Controls.Add(title);
         }
 
-        public string Title => title.Text;
-        public string Message => text.Text;
-
         public void Info(string cTitle, string cText)
         {
             title.Text = cTitle;

@@ -103,11 +103,7 @@ namespace VO
     {
         protected TextControl(__Usual oOwner, int id, System.Windows.Forms.Control native) : base(oOwner, id, native) { }
 
-        public string CurrentText
-        {
-            get => Native.Text;
-            set => Native.Text = value;
-        }
+        public string CurrentText => Native.Text;
     }
 
     public class SingleLineEdit : TextControl
@@ -157,8 +153,6 @@ namespace VO
     public class ComboBox : TextControl
     {
         public ComboBox(__Usual oOwner, int id) : base(oOwner, id, new System.Windows.Forms.ComboBox { Width = 200, DropDownStyle = ComboBoxStyle.DropDown }) { }
-
-        public void AddItem(string text) => ((System.Windows.Forms.ComboBox)Native).Items.Add(text);
     }
 
     public class FixedText : TextControl

@@ -47,12 +47,9 @@ namespace VO
         public void AddItem(int id, string name, string caption, string popup = null) =>
             Items.Add(new Item { ID = id, Name = name, Caption = caption, Popup = popup });
 
-        public void DisableItem(int id) => SetEnabled(id, false);
-        public void EnableItem(int id) => SetEnabled(id, true);
-
-        private void SetEnabled(int id, bool enabled)
+        public void DisableItem(int id)
         {
-            foreach (var item in Items.Where(i => i.ID == id)) item.Enabled = enabled;
+            foreach (var item in Items.Where(i => i.ID == id)) item.Enabled = false;
             Changed?.Invoke();
         }
 

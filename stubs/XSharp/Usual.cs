@@ -30,7 +30,6 @@ namespace XSharp
         public static readonly __Usual _NIL = default(__Usual);
         public bool IsNil => value == null;
         public static object ToObject(__Usual u) => u.value;
-        public object Value => value;
 
         internal bool IsNumber => value is int || value is long || value is double || value is __Float;
         internal bool IsInteger => value is int || value is long;
