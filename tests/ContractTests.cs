@@ -5,7 +5,6 @@ using VO;
 using Start;
 using Norrelin.Public;
 using Application = System.Windows.Forms.Application;
-using Form = System.Windows.Forms.Form;
 using RT = XSharp.RT.Functions;
 using Globals = Global.Functions;
 
@@ -25,14 +24,7 @@ namespace Tests
             browse = (ContractDataWindow)__Usual.ToObject(shell.MenuCommand("Zmluvy_z"));
         }
 
-        public override void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-            base.Dispose();
-        }
-
         private static ContractDataWindow EditForm() => Application.OpenForms.OfType<ContractDataWindow>().Last(w => w.Caption.StartsWith("[Zmluvy_z-oprava]"));
-        private static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(RT.IVarGet(window, name));
 
         private ContractDataWindow Edit()
         {

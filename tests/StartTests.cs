@@ -18,12 +18,6 @@ namespace Tests
             return shell;
         }
 
-        public override void Dispose()
-        {
-            shell?.Dispose();
-            base.Dispose();
-        }
-
         [Fact]
         public void Start_opens_the_register_for_the_sample_user_and_ends_on_a_wrong_password()
         {
@@ -83,7 +77,6 @@ namespace Tests
             Assert.Equal(1, verej.Server.RecCount);
             Assert.Equal("Terasa", (string)verej.FIELDGET("VYUZITIE"));
             Assert.Equal(verej.Server.FieldNames.Count, verej.Browser.Grid.Columns.Count);
-            verej.Dispose();
         }
     }
 }

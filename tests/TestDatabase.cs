@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 using XSharp;
 using VO;
@@ -46,8 +47,11 @@ namespace Tests
             return rows;
         }
 
-        public virtual void Dispose()
+        protected static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(window, name));
+
+        public void Dispose()
         {
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList()) f.Dispose();
             Globals.oSpojenie1.Disconnect();
             TextBox.Replies = null;
         }

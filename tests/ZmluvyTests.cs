@@ -1,6 +1,5 @@
 using System.Linq;
 using Application = System.Windows.Forms.Application;
-using Form = System.Windows.Forms.Form;
 using Xunit;
 using XSharp;
 using VO;
@@ -23,14 +22,7 @@ namespace Tests
             browse = (W_Zmluvy)__Usual.ToObject(shell.MenuCommand("Zmluvy"));
         }
 
-        public override void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-            base.Dispose();
-        }
-
         private static W_Zmluvy EditForm() => Application.OpenForms.OfType<W_Zmluvy>().Last(w => w.Caption.StartsWith("[Zmluvy-oprava]"));
-        private static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(RT.IVarGet(window, name));
 
         [Fact]
         public void Zmluvy_lists_the_selected_taxpayers_contracts()
