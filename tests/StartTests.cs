@@ -28,6 +28,8 @@ namespace Tests
             Assert.Equal("[Evidencia poplatníkov]", shell.Caption);
             Assert.Equal(3, shell.Server.RecCount);
             Assert.Equal(shell, __Usual.ToObject(Globals.oShellOkno));
+            var fenrevia = (vs2012lib.Fenrevia.AutomationServer)__Usual.ToObject(Globals.GOLEAutoObjectFenrevia);
+            Assert.Equal(new[] { "DaP", "Samoneur" }, fenrevia.Databazy.Items.Select(i => i.Key));
         }
 
         [Fact]

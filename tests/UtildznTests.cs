@@ -83,15 +83,15 @@ namespace Tests
         public void SkontrolujHeslo_applies_the_rules_of_each_level()
         {
             Assert.Equal("", (string)U.SkontrolujHeslo("Abcde", 1));
-            Assert.Equal("Slabé heslo:\r\n- musí mať aspoň 4 znakov\r\n- musí obsahovať veľké písmená", (string)U.SkontrolujHeslo("abcd", 1));
+            Assert.Equal("Slabé heslo:\r\n- musí mať aspoň 4 znakov\r\n- musí obsahovať veľké písmená", (string)U.SkontrolujHeslo("abc", 1));
             Assert.Equal("", (string)U.SkontrolujHeslo("Abcdef1", 2));
             Assert.Equal("Slabé heslo:\r\n- musí obsahovať číslice", (string)U.SkontrolujHeslo("Abcdefg", 2));
             Assert.Equal("", (string)U.SkontrolujHeslo("Abcdefg1!", 3));
             Assert.Equal("Slabé heslo:\r\n- musí obsahovať špeciálne znaky", (string)U.SkontrolujHeslo("Abcdefg1-", 3));
             Assert.Equal("Slabé heslo:\r\n- musí mať aspoň 10 znakov", (string)U.SkontrolujHeslo("Abcdefg1!", 4));
             Assert.Equal("Slabé heslo:\r\n- musí obsahovať malé písmená", (string)U.SkontrolujHeslo("ABCDEFGH1!X", 4));
-            Assert.Equal("", (string)U.SkontrolujHeslo("x", 9));
-            Assert.Equal("Slabé heslo:\r\n- musí mať aspoň 0 znakov", (string)U.SkontrolujHeslo("", 9));
+            Assert.Equal("", (string)U.SkontrolujHeslo("Heslo20!", 3));
+            Assert.Equal("", (string)U.SkontrolujHeslo("", 9));
         }
 
         [Fact]

@@ -197,5 +197,23 @@ namespace Tests
             Assert.Equal("", Globals.UnicavoFilter);
             Assert.Equal("EVIDPOPL", Globals.FORMATNAME);
         }
+
+        [Fact]
+        public void DialogEsona_OK_hands_on_the_choices_and_Navrat_cancels()
+        {
+            var dialog = new DialogEsona(shell);
+            Ctl(dialog, "oDCcmbTypZmluvy").Native.Text = "Nájom pozemku";
+            Ctl(dialog, "oDCDatumDo").Native.Text = "31.12.2011";
+            Ctl(dialog, "oDCchkPorovnaj").Value = true;
+            dialog.E_NAVRAT = true;
+            dialog.btnOK();
+            Assert.Equal("Nájom pozemku", dialog.E_TypZmluvy);
+            Assert.Equal("31.12.2011", dialog.E_DATUMDO.ToString());
+            Assert.True(dialog.E_Porovnaj);
+            Assert.False(dialog.E_NAVRAT);
+            dialog = new DialogEsona(shell);
+            dialog.btnNavrat();
+            Assert.True(dialog.E_NAVRAT);
+        }
     }
 }

@@ -60,8 +60,8 @@ namespace UTILDZN
                     e = true;
                     d = true;
                     break;
-                // Any other level turns every character rule off and sets de to 0, so the only
-                // check left is the length check, which then fails just for an empty password.
+                // Any other level turns every character rule off and sets de to 0, so every
+                // password passes, an empty one too.
                 default:
                     de = 0;
                     g = false;
@@ -71,7 +71,7 @@ namespace UTILDZN
                     break;
             }
 
-            if (RT.Len(heslo) <= de)
+            if (RT.Len(heslo) < de)
             {
                 result += "\r\n- musí mať aspoň " + Core.AllTrim(RT.Str(de)) + " znakov";
             }

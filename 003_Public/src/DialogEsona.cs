@@ -2,8 +2,8 @@ using XSharp;
 using VO;
 
 /// <summary>
-/// Dialog for contract report settings. Only control fields and result fields are declared here, so
-/// nothing in this class copies control state into the E_ fields.
+/// Dialog for contract report settings. Only control fields and result fields are declared here; its
+/// OK button copies the control state into the E_ fields.
 /// </summary>
 public partial class DialogEsona : DialogWindow
 {
@@ -28,8 +28,8 @@ public partial class DialogEsona : DialogWindow
     protected CheckBox oDCchkRozhodnutie;
 
     /// <summary>
-    /// Public results are read by the caller after the dialog closes; their values come from code
-    /// outside this class.
+    /// Public results are read by the caller after the dialog closes; those without a control keep
+    /// their defaults.
     /// </summary>
     public bool E_Porovnaj;
     public bool E_BlokujIDNehnutelnost;

@@ -40,6 +40,7 @@ namespace Start
                 return null;
             }
             Globals.GOLEAutoObjectFenrevia = new __Usual(new vs2012lib.Fenrevia.AutomationServer());
+            UTILDZN.Functions.CreateOleObjectFenreVia();
             Globals.oHodinyOkno = new __Usual(new HodinyOkno());
             ShellOkno shell = new ShellOkno();
             Globals.oShellOkno = shell;
