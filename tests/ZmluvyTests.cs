@@ -127,6 +127,29 @@ namespace Tests
         }
 
         [Fact]
+        public void PrepocetDane_of_a_contract_with_empty_dates_charges_the_whole_year()
+        {
+            browse.Server.GoTo(2);
+            W_Zmluvy edit = Edit();
+            Ctl(edit, "oDCVymera").Value = 30;
+            Assert.Equal(60.0, (double)edit.PrepocetDane());
+            Assert.Equal(new[] { 30.0, 30.0 }, new[] { "oDCperc1", "oDCperc2" }.Select(n => (double)Ctl(edit, n).Value));
+        }
+
+        [Fact]
+        public void A_click_on_a_row_of_the_main_window_selects_the_taxpayer_of_Zmluvy()
+        {
+            shell.Show();
+            ((W_Zmluvy)__Usual.ToObject(shell.MenuCommand("Zmluvy")))._Návrat();
+            var grid = shell.Browser.Grid;
+            var cell = grid.GetCellDisplayRectangle(0, 2, false);
+            typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+            var zmluvy = (W_Zmluvy)__Usual.ToObject(shell.MenuCommand("Zmluvy"));
+            Assert.Equal(0, zmluvy.Server.RecCount);
+        }
+
+        [Fact]
         public void Dopredu_and_Spat_save_before_moving()
         {
             W_Zmluvy edit = Edit();

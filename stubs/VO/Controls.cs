@@ -44,6 +44,7 @@ namespace VO
             {
                 hyperLabel = value;
                 Caption = value?.Caption;
+                changed = false;
             }
         }
 

@@ -357,10 +357,10 @@ namespace VO
 
         private static __Usual ColumnValue(IDataRecord reader, int i)
         {
-            if (reader.IsDBNull(i)) return __Usual._NIL;
             string type = (reader.GetDataTypeName(i) ?? "").ToUpperInvariant();
-            // The provider would parse a DATE column itself: the text is read as it is stored.
-            if (type.StartsWith("DATE")) return ToDate(reader.GetString(i));
+            // The provider would parse a DATE column itself: the text is read as it is stored, and NULL is an empty date.
+            if (type.StartsWith("DATE")) return reader.IsDBNull(i) ? __Date.NULL_DATE : ToDate(reader.GetString(i));
+            if (reader.IsDBNull(i)) return __Usual._NIL;
             object raw = reader.GetValue(i);
             if (type.StartsWith("INT") && (raw is long || raw is int)) return new __Usual(raw);
             if (type.StartsWith("NUMERIC") || type.StartsWith("DECIMAL") || type.StartsWith("REAL") ||

@@ -244,7 +244,6 @@ namespace VO
     {
         private readonly DataWindow owner;
         private readonly List<DataColumn> columns = new List<DataColumn>();
-        private bool filling;
         public DataGridView Grid { get; }
 
         public DataBrowser(DataWindow owner)
@@ -255,11 +254,9 @@ namespace VO
                 Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false
             };
-            Grid.SelectionChanged += (s, e) =>
-            {
-                // Only the user moves the record: the grid also selects rows when it is shown.
-                if (!filling && Grid.ContainsFocus && Grid.CurrentRow != null) owner.Server?.GoTo(Grid.CurrentRow.Index + 1);
-            };
+            // Only the user's click or key moves the record: the grid also selects rows when it is filled or shown.
+            Grid.CellMouseDown += (s, e) => { if (e.RowIndex >= 0) owner.Server?.GoTo(e.RowIndex + 1); };
+            Grid.KeyUp += (s, e) => { if (Grid.CurrentRow != null) owner.Server?.GoTo(Grid.CurrentRow.Index + 1); };
         }
 
         public void AddColumn(DataColumn column)
@@ -281,13 +278,12 @@ namespace VO
         public void Refresh()
         {
             DataServer server = owner.Server;
-            filling = true;
             Grid.Rows.Clear();
             Grid.Columns.Clear();
             if (server != null)
             {
                 var shown = columns.Count > 0 ? columns : server.FieldNames.Select(n => new DataColumn(n)).ToList();
-                foreach (var c in shown) Grid.Columns.Add(c.FieldName, c.Caption);
+                foreach (var c in shown) Grid.Columns[Grid.Columns.Add(c.FieldName, c.Caption)].SortMode = DataGridViewColumnSortMode.NotSortable;
                 int current = server.RecNo;
                 bool eof = server.EoF;
                 for (int row = 1; row <= server.RecCount; row++)
@@ -298,7 +294,6 @@ namespace VO
                 if (eof) server.GoBottom(); else server.GoTo(current);
                 if (server.RecCount > 0) Grid.CurrentCell = Grid.Rows[server.RecNo - 1].Cells[0];
             }
-            filling = false;
         }
 
         private static string Display(__Usual value)
