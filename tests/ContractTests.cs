@@ -156,9 +156,13 @@ namespace Tests
             Assert.Equal(2, Column("select tmst from zmluvy_z where rodcis=1002").Count);
             browse.Užívateľ__7();
             dialog = Application.OpenForms.OfType<DialogZmenaVlastnika>().Single();
+            Ctl(dialog, "oDCRodcis").Value = 9999;
+            Assert.False((bool)dialog.btnOK());
+            Assert.Contains("9999 nie je v evidencii", TextBox.Shown.Single());
+            Assert.Equal(2, Column("select tmst from zmluvy_z where rodcis=1002").Count);
             Ctl(dialog, "oDCRodcis").Value = 1003;
             dialog.btnOK();
-            Assert.Equal(new[] { "ZZ1002A" }, Column("select tmst from zmluvy_z where rodcis=1003"));
+            Assert.Equal(new[] { "ZZ1002A Stavby s.r.o." }, Column("select tmst || ' ' || priezvisko from zmluvy_z where rodcis=1003"));
             Assert.Equal(1, browse.Server.RecCount);
         }
 

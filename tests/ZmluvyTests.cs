@@ -78,7 +78,7 @@ namespace Tests
             edit.PreValidate();
             edit.OK();
             Assert.True(edit.IsDisposed);
-            Assert.Equal(new[] { "3|40|nová sadzba|.F." }, Column("select sadzba || '|' || p_dan || '|' || pozn || '|' || ukoncenie from zmluvy where tmst='Z1001A'"));
+            Assert.Equal(new[] { "3|40|1205.04|nová sadzba|.F." }, Column("select sadzba || '|' || p_dan || '|' || ep_dan || '|' || pozn || '|' || ukoncenie from zmluvy where tmst='Z1001A'"));
             Assert.Equal(new[] { "U 40.0 30.0" }, Column("select zauctzur || ' ' || novehodnoty || ' ' || platodoklad from ZURNAL"));
             Assert.Equal(1, browse.Server.RecNo);
         }
@@ -163,6 +163,7 @@ namespace Tests
             Assert.Equal(2, browse.Server.RecNo);
             edit._Späť();
             Assert.Equal("Pozemok pri kostole", (string)Ctl(edit, "oDCPREDMET").Value);
+            Assert.Equal("prvá", (string)Ctl(edit, "oDCpozn").Value);
         }
 
         [Fact]

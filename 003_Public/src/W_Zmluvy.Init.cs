@@ -1,3 +1,4 @@
+using System.Linq;
 using XSharp;
 using VO;
 using RT = XSharp.RT.Functions;
@@ -208,8 +209,8 @@ public partial class W_Zmluvy : DataWindow
 	}
 
 	/// <summary>
-	/// Saves the form into the current contract, journals a changed tax, and commits; a failed
-	/// update is rolled back.
+	/// Saves the form into the current contract and the browse server's record, journals a changed
+	/// tax, and commits; a failed update is rolled back.
 	/// </summary>
 	public virtual __Usual UpdZmluvy(params __Usual[] args)
 	{
@@ -225,6 +226,12 @@ public partial class W_Zmluvy : DataWindow
 			oDCspolu, oDCPLATNOD, oDCPLATNDO, oDCVROKU_OD, oDCVROKU_DO, oDCpozn, oDCZPnazov, oDCZPico, oDCZPulica, oDCZPmesto,
 			oDCparccislo, oDCplatzml, oDCcelk_cena, oDCperc1, oDCperc2, oDCPOV_EVC, oDCpov_dat, oDCPOV_UCEL, oDCprev_prav,
 			oDCKorekcia, oDCukoncenie, oDCUpr_next_rok, oDCpor_cis, oDCrok, oDCaktdodat, oDCtyp_zml, oDCstredisko };
+		// The euro amounts are computed only in euro mode.
+		if (G.GEuro)
+		{
+			aColumns = aColumns.Concat(new[] { "ep_dan", "euhrp_dan", "espolu" }).ToArray();
+			aControls = aControls.Concat(new Control[] { oDCep_dan, oDCeuhrp_dan, oDCespolu }).ToArray();
+		}
 		__Usual[] aArgs = new __Usual[aControls.Length + 2];
 		aArgs[0] = "update " + RT.AsString(G.G_FORMAT[0]) + " set " + string.Join(",", System.Array.ConvertAll(aColumns, c => c + "=?")) + " where tmst=?";
 		for (int i = 0; i < aControls.Length; i++)
@@ -246,6 +253,11 @@ public partial class W_Zmluvy : DataWindow
 				RT.Send(Owner, "P_Zurnal", RT.IVarGet(oServer, "tmst"), G.CCODE, oDCRODCIS.Value, "U", "M", G.G_FORMAT[0], oDCp_dan.Value, __Usual._NIL, RT.IVarGet(oServer, "p_dan"));
 			}
 			BolaZmena = false;
+		}
+		// The browse server's record takes the saved values, so that the list and a move back show them.
+		for (int i = 0; i < aColumns.Length; i++)
+		{
+			((DataServer)oServer).FIELDPUT(aColumns[i], aArgs[i + 1]);
 		}
 		RT.Send(Owner, "Commit");
 		return true;

@@ -214,6 +214,8 @@ namespace VO
         public virtual bool BoF { get; protected set; } = true;
         public virtual bool EoF { get; protected set; } = true;
         public IList<string> FieldNames => Columns;
+        /// <summary>Tells the windows that show the rows that a field was put.</summary>
+        public event Action Changed;
 
         protected void Reset()
         {
@@ -288,7 +290,11 @@ namespace VO
         {
             int i = ColumnIndex(field);
             var row = Current;
-            if (row != null && i >= 0) row[i] = value;
+            if (row != null && i >= 0)
+            {
+                row[i] = value;
+                Changed?.Invoke();
+            }
             return value;
         }
 

@@ -206,9 +206,16 @@ namespace VO
 
         public virtual __Usual Use(__Usual oServer)
         {
+            if (server != null) server.Changed -= ServerChanged;
             server = (DataServer)__Usual.ToObject(oServer);
+            if (server != null) server.Changed += ServerChanged;
             Browser.Refresh();
             return true;
+        }
+
+        private void ServerChanged()
+        {
+            if (!IsDisposed) Browser.Refresh();
         }
 
         /// <summary>#FORMVIEW shows the controls, #BROWSEVIEW the grid.</summary>

@@ -269,10 +269,21 @@ namespace Norrelin.Public
             return __Usual._NIL;
         }
 
-        /// <summary>Moves the current contract to the taxpayer rodcis and reopens the browse list.</summary>
+        /// <summary>
+        /// Moves the current contract to the taxpayer rodcis, with his name, and reopens the browse list;
+        /// a number that is not in EVIDPOPL is refused.
+        /// </summary>
         internal bool ZmenVlastnika(__Usual rodcis)
         {
-            if (!(bool)RT.Send(Owner, "StmtExec", "update " + RT.AsString(G.G_FORMAT[0]) + " set rodcis=? where tmst=?", rodcis, Server.FIELDGET(FieldSymbols._tmst)))
+            SQLSelect oPoplatnik = new SQLSelect("select RODCIS, PRIEZVISKO from EVIDPOPL where RODCIS=?", G.oSpojenie1);
+            oPoplatnik.Execute(rodcis);
+            if (oPoplatnik.RecCount == 0)
+            {
+                Utilities.Functions.OZT("Zmena vlastníka", "Poplatník " + RT.AsString(rodcis) + " nie je v evidencii.");
+                return false;
+            }
+            if (!(bool)RT.Send(Owner, "StmtExec", "update " + RT.AsString(G.G_FORMAT[0]) + " set rodcis=?, priezvisko=? where tmst=?",
+                oPoplatnik.FIELDGET("RODCIS"), oPoplatnik.FIELDGET("PRIEZVISKO"), Server.FIELDGET(FieldSymbols._tmst)))
             {
                 RT.Send(Owner, "Rollback");
                 return false;
@@ -309,7 +320,10 @@ namespace Norrelin.Public
         public __Usual btnOK()
         {
             bool lOK = oContract.ZmenVlastnika(oDCRodcis.Value);
-            EndWindow();
+            if (lOK)
+            {
+                EndWindow();
+            }
             return lOK;
         }
 
