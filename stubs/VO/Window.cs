@@ -215,7 +215,7 @@ namespace VO
 
         private void ServerChanged()
         {
-            if (!IsDisposed) Browser.Refresh();
+            if (!IsDisposed) Browser.RefreshRecord();
         }
 
         /// <summary>#FORMVIEW shows the controls, #BROWSEVIEW the grid.</summary>
@@ -301,6 +301,15 @@ namespace VO
                 if (eof) server.GoBottom(); else server.GoTo(current);
                 if (server.RecCount > 0) Grid.CurrentCell = Grid.Rows[server.RecNo - 1].Cells[0];
             }
+        }
+
+        /// <summary>Shows the server's current record again in its row, without moving the record.</summary>
+        public void RefreshRecord()
+        {
+            DataServer server = owner.Server;
+            int row = server.RecNo - 1;
+            if (row >= Grid.Rows.Count) return;
+            foreach (DataGridViewColumn c in Grid.Columns) Grid.Rows[row].Cells[c.Index].Value = Display(server.FIELDGET(c.Name));
         }
 
         private static string Display(__Usual value)
