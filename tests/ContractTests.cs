@@ -17,9 +17,7 @@ namespace Tests
 
         public ContractTests()
         {
-            shell = new ShellOkno();
-            Globals.oShellOkno = shell;
-            Globals.oHodinyOkno = new __Usual(new HodinyOkno());
+            shell = OpenShell();
             shell.Server.GoTo(2);
             browse = (ContractDataWindow)__Usual.ToObject(shell.MenuCommand("Zmluvy_z"));
         }

@@ -11,12 +11,7 @@ namespace Tests
     {
         private ShellOkno shell;
 
-        private ShellOkno Shell()
-        {
-            shell = new ShellOkno();
-            Globals.oShellOkno = shell;
-            return shell;
-        }
+        private ShellOkno Shell() => shell = OpenShell();
 
         [Fact]
         public void Start_opens_the_register_for_the_sample_user_and_ends_on_a_wrong_password()

@@ -47,6 +47,15 @@ namespace Tests
             return rows;
         }
 
+        /// <summary>The main window and the hourglass window, as the start makes them.</summary>
+        protected static Start.ShellOkno OpenShell()
+        {
+            var shell = new Start.ShellOkno();
+            Globals.oShellOkno = shell;
+            Globals.oHodinyOkno = new __Usual(new Start.HodinyOkno());
+            return shell;
+        }
+
         protected static VO.Control Ctl(object window, string name) => (VO.Control)__Usual.ToObject(XSharp.RT.Functions.IVarGet(window, name));
 
         public void Dispose()

@@ -16,9 +16,7 @@ namespace Tests
 
         public ZmluvyTests()
         {
-            shell = new ShellOkno();
-            Globals.oShellOkno = shell;
-            Globals.oHodinyOkno = new __Usual(new HodinyOkno());
+            shell = OpenShell();
             browse = (W_Zmluvy)__Usual.ToObject(shell.MenuCommand("Zmluvy"));
         }
 
