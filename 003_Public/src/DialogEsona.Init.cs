@@ -46,29 +46,29 @@ public partial class DialogEsona : DialogWindow
         oCCbtnNavrat.HyperLabel = new HyperLabel(new __Symbol("btnNavrat"), "Návrat");
     }
 
-	/// <summary>Copies the chosen settings into the E_ results and closes the dialog.</summary>
-	public virtual __Usual btnOK(params __Usual[] args)
-	{
-		E_TypZmluvy = oDCcmbTypZmluvy.CurrentText;
-		E_DATUMDO = XSharp.RT.Functions.CToD(oDCDatumDo.CurrentText);
-		E_Porovnaj = (bool)oDCchkPorovnaj.Value;
-		E_BlokujIDNehnutelnost = (bool)oDCchkBlokujIDNehnutelnost.Value;
-		E_BlokujIDNadoba = (bool)oDCchkBlokujIDNadoba.Value;
-		E_BlokujPredpis = (bool)oDCchkBlokujPredpis.Value;
-		E_BlokujSplatky = (bool)oDCchkBlokujSplatky.Value;
-		E_BlokujNedopl = (bool)oDCchkBlokujNedopl.Value;
-		E_BlokujDovPredpis = (bool)oDCchkBlokujDovPredpis.Value;
-		E_BlokujPokutu = (bool)oDCchkBlokujPokutu.Value;
-		E_NAVRAT = false;
-		EndWindow();
-		return __Usual._NIL;
-	}
+    /// <summary>Copies the chosen settings into the E_ results and closes the dialog.</summary>
+    public virtual __Usual btnOK(params __Usual[] args)
+    {
+        E_TypZmluvy = oDCcmbTypZmluvy.CurrentText;
+        E_DATUMDO = XSharp.RT.Functions.CToD(oDCDatumDo.CurrentText);
+        E_Porovnaj = (bool)oDCchkPorovnaj.Value;
+        E_BlokujIDNehnutelnost = (bool)oDCchkBlokujIDNehnutelnost.Value;
+        E_BlokujIDNadoba = (bool)oDCchkBlokujIDNadoba.Value;
+        E_BlokujPredpis = (bool)oDCchkBlokujPredpis.Value;
+        E_BlokujSplatky = (bool)oDCchkBlokujSplatky.Value;
+        E_BlokujNedopl = (bool)oDCchkBlokujNedopl.Value;
+        E_BlokujDovPredpis = (bool)oDCchkBlokujDovPredpis.Value;
+        E_BlokujPokutu = (bool)oDCchkBlokujPokutu.Value;
+        E_NAVRAT = false;
+        EndWindow();
+        return __Usual._NIL;
+    }
 
-	/// <summary>Closes the dialog as cancelled.</summary>
-	public virtual __Usual btnNavrat(params __Usual[] args)
-	{
-		E_NAVRAT = true;
-		EndWindow();
-		return __Usual._NIL;
-	}
+    /// <summary>Closes the dialog as cancelled.</summary>
+    public virtual __Usual btnNavrat(params __Usual[] args)
+    {
+        E_NAVRAT = true;
+        EndWindow();
+        return __Usual._NIL;
+    }
 }
