@@ -39,6 +39,7 @@ namespace Tests
             Assert.True((bool)U.kontrola_zakodovaneho_hesla("SPRAVCA", "poplatky2011"));
             Assert.False((bool)U.kontrola_zakodovaneho_hesla("SPRAVCA", "Zle2011xx"));
             Assert.Contains("HASH_LOGIN='NIE'", TextBox.Shown.Single());
+            Assert.False((bool)U.kontrola_zakodovaneho_hesla("NIKTO", ""));
         }
 
         [Fact]
@@ -156,8 +157,10 @@ namespace Tests
         {
             var server = new vs2012lib.Fenrevia.AutomationServer();
             Globals.GOLEAutoObjectFenrevia = new __Usual(server);
+            Globals.GFenreviaOwner = true;
+            Globals.SQL_USER = "dzn";
             U.CreateOleObjectFenreVia();
-            Assert.Equal("localhost", server.ServerName);
+            Assert.Equal("localhost dzn", server.ServerName + " " + server.User);
             Assert.Equal(new[] { "DaP=DAP", "Samoneur=UCTO" }, server.Databazy.Items.Select(i => i.Key + "=" + i.Value));
             Globals.SQL_DATABAZA = "CHYBA";
             Assert.Throws<Exception>(() => U.CreateOleObjectFenreVia());

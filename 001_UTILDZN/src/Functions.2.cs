@@ -155,6 +155,7 @@ namespace UTILDZN
                     // A failed select ends the method with false before any row is updated.
                     if ((bool)ShowSelError_xide(false, false, oGetUDaje) == false)
                     {
+                        oGetUDaje.Close();
                         return false;
                     }
 
@@ -207,9 +208,10 @@ namespace UTILDZN
                 }
             }
 
-            if (RT.Len(result) < 1)
+            if (RT.Len(result) >= 1)
             {
-                result = result + "NEPLATNÉ EMAILOVÉ ADRESY" + "\r\n" + "\r\n";
+                result = "NEPLATNÉ EMAILOVÉ ADRESY" + "\r\n" + "\r\n" + result;
+                OZT("Upozornenie", result);
             }
 
             Konzola.WriteEndLine("UTILDZN.AllowEmailSending()");

@@ -113,7 +113,8 @@ namespace UTILDZN
                         return (__Usual) false;
                     }
                 } else
-                if (Core.Functions.AllTrim(Core.Functions.Upper((string) nacitane_HESLO)) != Core.Functions.AllTrim(Core.Functions.Upper(heslo)))
+                if (!(Boolean) SQLnasiel(Global.Functions.SQL_UCTZDROJ + ".dbo.A_USER","Uzivatel='"+SqlText(uziv)+"'")
+                    || Core.Functions.AllTrim(Core.Functions.Upper((string) nacitane_HESLO)) != Core.Functions.AllTrim(Core.Functions.Upper(heslo)))
                 {
                     nasiel_problem = true;
                     ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Chybné meno alebo heslo  v Autorizácii (HASH_LOGIN='NIE')") ).Show();
@@ -147,6 +148,8 @@ namespace UTILDZN
             oSQL1.Execute();
             if (__Usual.__InexactNotEquals(((global::VO.DataServer)oSQL1).Status, __Usual._NIL)){
                 ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Nepovolené prihlasovanie na archívneho užívateľa")).Show();
+                ((global::VO.DataServer)oSQL1).Close();
+                return (__Usual) retazec;
             }
             if (!(Boolean) ((global::VO.DataServer)oSQL1).BoF){
                 if (RT.Functions.__StringEquals(RT.Functions.ValType(((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn)), "C")){
@@ -200,6 +203,7 @@ namespace UTILDZN
             if (__Usual.__InexactNotEquals(((global::VO.DataServer)oSQL1).Status, __Usual._NIL))
             {
                 ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, cOpSQL1) ).Show();
+                ((global::VO.DataServer)oSQL1).Close();
                 return (__Usual) false;
             }
             if ((Boolean) ((global::VO.DataServer)oSQL1).BoF){
@@ -228,7 +232,7 @@ namespace UTILDZN
                     oSQLSELECT.Execute();
                     if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(__Usual.ToObject(oSQLSELECT.ErrInfo), "ReturnCode"), 0)) { // SQL skoncil bez chyby
                         SQLSERVER_NAME = Core.Functions.AllTrim((string) oSQLSELECT.FIELDGET(ParamFields._servername));
-                        RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, "<sql-user>", "<sql-password>", OleObject);
+                        RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_USER, Global.Functions.SQL_PASSWORD, OleObject);
                     }
                     oSQLSELECT.Close();
                 }
@@ -243,7 +247,7 @@ namespace UTILDZN
                 if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(__Usual.ToObject(oSQLSELECT.ErrInfo), "ReturnCode"), 0))
                 { // SQL skoncil bez chyby
                     SQLSERVER_NAME = (string)oSQLSELECT.FIELDGET(ParamFields._servername);
-                    RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, "<sql-user>", "<sql-password>", OleObject);
+                    RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_USER, Global.Functions.SQL_PASSWORD, OleObject);
                 }
                 oSQLSELECT.Close();
             }
@@ -258,11 +262,11 @@ namespace UTILDZN
             }
 
             if (RT.Functions.__StringEquals(SQLSERVER_NAME, "testserver.example")) {
-                RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, "sa", "<sa-password>", OleObject);
+                RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_SA_USER, Global.Functions.SQL_SA_PASSWORD, OleObject);
             } else {
                 if (Global.Functions.GFenreviaOwner)
                 {
-                    RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, "<sql-user>", "<sql-password>", OleObject);
+                    RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_USER, Global.Functions.SQL_PASSWORD, OleObject);
                 }
                 else
                 {
@@ -295,6 +299,7 @@ namespace UTILDZN
             oSQLSELECT.Execute();
             if (!(Boolean) ShowSelError_xide(false, false, oSQLSELECT))
             {
+                oSQLSELECT.Close();
                 return __Usual._NIL;
             }
             if ((Boolean) oSQLSELECT.EoF && (Boolean) oSQLSELECT.BoF)
@@ -303,6 +308,7 @@ namespace UTILDZN
                 Global.Functions.PodmTried = "";
                 Global.Functions.FORMATNAME = "EVIDPOPL";
                 RT.Functions.__InternalSend(pAktBrowser, "EndWindow", true);
+                oSQLSELECT.Close();
                 return __Usual._NIL;
             }
             if (__Usual.__InexactNotEquals(GoToRecno, __Usual._NIL))
@@ -310,8 +316,9 @@ namespace UTILDZN
                 if (GoToRecno > oSQLSELECT.RecCount){
                     oSQLSELECT.GoTop();
                     oSQLSELECT.GoBottom();
+                } else {
+                    oSQLSELECT.GoTo(GoToRecno);
                 }
-                oSQLSELECT.GoTo(GoToRecno);
             }
             if (RT.Functions.Len(TimeStamp) != 0 ){
                 oSQLSELECT.GoTop();

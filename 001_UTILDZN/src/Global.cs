@@ -20,6 +20,10 @@ namespace Global
         public static string SQL_UCTZDROJ = "";
         public static string G_EVIDOBYV = "";
         public static string G_POSTA_DATABAZA = "";
+        public static string SQL_USER = "";
+        public static string SQL_PASSWORD = "";
+        public static string SQL_SA_USER = "";
+        public static string SQL_SA_PASSWORD = "";
 
         // the office, the year and the version
         public static string CCODE = "";
