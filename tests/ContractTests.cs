@@ -62,11 +62,12 @@ namespace Tests
             Ctl(edit, "NoteEdit").Value = "zvýšené";
             Ctl(edit, "oDCstredisko").Value = "C3";
             Ctl(edit, "oDCpor_cis").Value = 7;
+            Ctl(edit, "oDCRODCIS1").Value = "";
             edit.PreValidate();
             edit.OK();
             Assert.True(edit.IsDisposed);
-            Assert.Equal(new[] { "30|30|zvýšené|C3|.F.|7/2011-Nájo/C3" },
-                Column("select perc2 || '|' || p_dan || '|' || pozn || '|' || stredisko || '|' || ukoncenie || '|' || evc from zmluvy_z where tmst='ZZ1002B'").Select(r => r.Replace(".0", "")));
+            Assert.Equal(new[] { "30|30|zvýšené|C3|.F.|7/2011-Nájo/C3|" },
+                Column("select perc2 || '|' || p_dan || '|' || pozn || '|' || stredisko || '|' || ukoncenie || '|' || evc || '|' || ifnull(rodcis1, '') from zmluvy_z where tmst='ZZ1002B'").Select(r => r.Replace(".0", "")));
             Assert.Equal(new[] { "U Zmluvy_z 30.0 12.0" }, Column("select zauctzur || ' ' || tabulka || ' ' || novehodnoty || ' ' || platodoklad from ZURNAL"));
             Assert.Equal(2, browse.Server.RecNo);
         }

@@ -107,6 +107,10 @@ namespace Tests
             Ctl(edit, "oDCVROKU_DO").Value = new __Date(2011, 3, 14);
             Assert.Equal(6.0, (double)Tax());
             Assert.Equal(4.0, (double)Ctl(edit, "oDCperc2").Value);
+            Globals.G_ROK = "2012";
+            Ctl(edit, "oDCVROKU_OD").Value = new __Date(2012, 1, 1);
+            Ctl(edit, "oDCVROKU_DO").Value = new __Date(2012, 12, 31);
+            Assert.Equal(30.0, (double)Tax());
             Ctl(edit, "oDCKorekcia").Value = true;
             Ctl(edit, "oDCperc1").Value = 5.0;
             Ctl(edit, "oDCperc2").Value = 7.0;

@@ -21,7 +21,7 @@ public partial class ContractDataWindow : VO.DataWindow
         {
             string text = Trimmed(control);
             decimal parsed;
-            return string.IsNullOrEmpty(text) || decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out parsed)
+            return string.IsNullOrEmpty(text) ? "NULL" : decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out parsed)
                 ? text
                 : "'" + SqlText(text) + "'";
         }

@@ -193,8 +193,8 @@ public partial class ContractDataWindow : VO.DataWindow
 				RT.AAdd(Glob.G_CISPOPIS, oServer.FIELDGET(FieldSymbols._popis));
 				oServer.Skip();
 			}
-			oServer.Close();
 		}
+		oServer.Close();
 		return default(__Usual);
 	}
 

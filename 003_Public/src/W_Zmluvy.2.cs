@@ -143,8 +143,8 @@ public partial class W_Zmluvy : DataWindow
 				RT.AAdd(G.G_CISPOPIS, oPolP.FIELDGET(FieldSymbols._popis));
 				oPolP.Skip();
 			}
-			oPolP.Close();
 		}
+		oPolP.Close();
 
 		return __Usual._NIL;
 	}

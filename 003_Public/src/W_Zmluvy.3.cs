@@ -34,9 +34,10 @@ public partial class W_Zmluvy : VO.DataWindow
             if (__Usual.__InexactNotEquals(oDCVROKU_OD.Value, RT.CToD("")) && __Usual.__InexactNotEquals(oDCVROKU_DO.Value, RT.CToD("")))
             {
                 lnDni = (int)(oDCVROKU_DO.Value - oDCVROKU_OD.Value + 1);
-                // A period of exactly 365 days charges the full yearly amount. Any other length is
-                // prorated, e.g. area 10 × rate 2 over 73 days = 20 / 365 × 73 = 4.00.
-                if (lnDni == 365)
+                // A period of a whole year (365 days, or 366 in a leap year) charges the full
+                // yearly amount. Any other length is prorated, e.g. area 10 × rate 2 over 73 days
+                // = 20 / 365 × 73 = 4.00.
+                if (lnDni == 365 || lnDni == 366)
                 {
                     lnP_dan = (__Float)(oDCVymera.Value * oDCcelk_cena.Value);
                     lnP_u_dan = (__Float)(oDCVymera.Value * oDCsadzba.Value);
@@ -121,6 +122,7 @@ public partial class W_Zmluvy : VO.DataWindow
         if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, oSelect))
         {
             Utilities.Functions.OZT("Chyba pri hľadaní max.rodcis1", cWhere);
+            oSelect.Close();
             return __Usual._NIL;
         }
         else

@@ -170,6 +170,7 @@ namespace Norrelin.Public
             if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(select)))
             {
                 Utilities.Functions.OZT("Chyba pri hľadaní max.rodcis1", where);
+                select.Close();
                 return __Usual._NIL;
             }
             int lastRec;
