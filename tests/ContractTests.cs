@@ -168,7 +168,7 @@ namespace Tests
         [Fact]
         public void StavRiadok_shows_the_filter()
         {
-            Globals.UnicavoFilter = "ks=55";
+            Globals.SQL_FILTER = "ks=55";
             browse.StavRiadok();
             Assert.Equal("[Zmluvy_z]  Veta:1/2 Filter:ks=55", browse.Caption);
         }

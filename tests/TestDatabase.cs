@@ -23,7 +23,7 @@ namespace Tests
             Start.Program.ReadIni(Path.Combine(Folder, "App.ini"), Folder);
             Start.Program.CreateDatabases(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
             Globals.oSpojenie1 = new SQLConnection(Globals.SQL_DATABAZA);
-            Globals.UnicavoFilter = Globals.SQL_BYORDER = "";
+            Globals.SQL_FILTER = Globals.SQL_BYORDER = "";
             TextBox.Shown.Clear();
             TextBox.Replies = new Queue<int>();
         }

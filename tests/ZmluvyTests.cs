@@ -198,7 +198,7 @@ namespace Tests
         [Fact]
         public void StavRiadok_shows_the_position_filter_and_index()
         {
-            Globals.UnicavoFilter = "ks=11";
+            Globals.SQL_FILTER = "ks=11";
             Globals.SQL_BYORDER = "rodcis1";
             browse.StavRiadok();
             Assert.Equal("[Zmluvy]  Veta:1/2 Filter:ks=11 Index:rodcis1", browse.Caption);
@@ -217,10 +217,10 @@ namespace Tests
             UTILDZN.Functions.SP4_ReOpenDzNOkno(__Usual._NIL, "EOF", browse);
             Assert.Equal(2, browse.Server.RecNo);
             Exec("delete from zmluvy");
-            Globals.UnicavoFilter = "ks=11";
+            Globals.SQL_FILTER = "ks=11";
             UTILDZN.Functions.SP4_ReOpenDzNOkno(__Usual._NIL, __Usual._NIL, browse);
             Assert.True(browse.IsDisposed);
-            Assert.Equal("", Globals.UnicavoFilter);
+            Assert.Equal("", Globals.SQL_FILTER);
             Assert.Equal("EVIDPOPL", Globals.FORMATNAME);
         }
 

@@ -162,8 +162,8 @@ namespace UTILDZN
                     result = "";
                     while (!(bool)oGetUDaje.EoF)
                     {
-                        tmst = Core.AllTrim((string)oGetUDaje.FIELDGET(c._tmst));
-                        email = Core.AllTrim((string)oGetUDaje.FIELDGET(c._email));
+                        tmst = Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._tmst));
+                        email = Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._email));
                         // Blank addresses go into the same VS/e-mail list as invalid ones.
                         if (!RT.Empty(email) && RT.Len(email) != 0)
                         {
@@ -175,12 +175,12 @@ namespace UTILDZN
                             }
                             else
                             {
-                                result = result + "VS: " + Core.AllTrim(RT.Str(oGetUDaje.FIELDGET(c._rodcis))) + " - email: " + email + "\r\n";
+                                result = result + "VS: " + Core.AllTrim(RT.Str(oGetUDaje.FIELDGET(RegisterFields._rodcis))) + " - email: " + email + "\r\n";
                             }
                         }
                         else
                         {
-                            result = result + "VS: " + Core.AllTrim(RT.Str(oGetUDaje.FIELDGET(c._rodcis))) + " - email: " + email + "\r\n";
+                            result = result + "VS: " + Core.AllTrim(RT.Str(oGetUDaje.FIELDGET(RegisterFields._rodcis))) + " - email: " + email + "\r\n";
                         }
                         oGetUDaje.Skip();
                     }
@@ -292,9 +292,9 @@ namespace UTILDZN
                 }
                 return spis;
             }
-            if (!RT.Empty(oRSpis.FIELDGET(c._spis)))
+            if (!RT.Empty(oRSpis.FIELDGET(RegisterFields._spis)))
             {
-                spis = (int)oRSpis.FIELDGET(c._spis);
+                spis = (int)oRSpis.FIELDGET(RegisterFields._spis);
             }
             oRSpis.Close();
 
@@ -375,7 +375,7 @@ namespace UTILDZN
             {
                 while (!(bool)oGetUDaje.EoF)
                 {
-                    cRet = cRet + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(c._ulica));
+                    cRet = cRet + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._ulica));
                     oGetUDaje.Skip();
                 }
             }
@@ -401,7 +401,7 @@ namespace UTILDZN
             {
                 while (!(bool)oGetUDaje.EoF)
                 {
-                    cRet2 = cRet2 + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(c._ulica));
+                    cRet2 = cRet2 + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._ulica));
                     oGetUDaje.Skip();
                 }
             }

@@ -304,7 +304,7 @@ namespace UTILDZN
             }
             if ((Boolean) oSQLSELECT.EoF && (Boolean) oSQLSELECT.BoF)
             {
-                Global.Functions.UnicavoFilter = "";
+                Global.Functions.SQL_FILTER = "";
                 Global.Functions.PodmTried = "";
                 Global.Functions.FORMATNAME = "EVIDPOPL";
                 RT.Functions.__InternalSend(pAktBrowser, "EndWindow", true);

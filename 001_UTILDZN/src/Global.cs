@@ -45,7 +45,7 @@ namespace Global
         public static int G_ROZDEL;
 
         // the open window's state
-        public static string UnicavoFilter = "";
+        public static string SQL_FILTER = "";
         public static string PodmTried = "";
         public static string FORMATNAME = "";
         public static string SQL_BYORDER = "";

@@ -11,7 +11,7 @@ namespace UTILDZN
     }
 
     /// <summary>The field symbols of the register-wide functions.</summary>
-    internal static class c
+    internal static class RegisterFields
     {
         internal static readonly __Symbol _tmst = new __Symbol("TMST");
         internal static readonly __Symbol _email = new __Symbol("EMAIL");

@@ -121,7 +121,7 @@ public partial class W_Zmluvy : DataWindow
 		__Usual oKeyEvent = args != null && args.Length >= 1 ? args[0] : __Usual._NIL;
 		object oEvent = __Usual.ToObject(oKeyEvent);
 		// The key code is computed, but only the base handler acts on the event.
-		int nKezPriznak = !RT.IsNil(oKeyEvent) ? (int)(RT.IsNil(RT.IVarGet(oEvent, "ASCIIChar")) ? RT.IVarGet(oEvent, "KeyCode") : RT.IVarGet(oEvent, "ASCIIChar")) : 0;
+		int nKeyCode = !RT.IsNil(oKeyEvent) ? (int)(RT.IsNil(RT.IVarGet(oEvent, "ASCIIChar")) ? RT.IVarGet(oEvent, "KeyCode") : RT.IVarGet(oEvent, "ASCIIChar")) : 0;
 
 		base.KeyDown(oKeyEvent);
 

@@ -155,7 +155,7 @@ public partial class W_Zmluvy : VO.DataWindow
         __Usual nrec = RT.IVarGet(__Usual.ToObject(Server), "RECNO");
         string lc_tmst_next = "";
         __Usual rodC = RT.IVarGet(__Usual.ToObject(Server), "rodcis");
-        __Usual lcKOD = RT.IVarGet(__Usual.ToObject(Server), "p_dan");
+        __Usual lnP_dan = RT.IVarGet(__Usual.ToObject(Server), "p_dan");
         string lc_tmst_v = "";
         string lc_stringSQL;
         __Usual lnPocetViet = RT.IVarGet(__Usual.ToObject(Server), "reccount");
@@ -196,7 +196,7 @@ public partial class W_Zmluvy : VO.DataWindow
         lnPocetViet = lnPocetViet - 1;
 
         //  P_Zurnal(tmst, ccod,  rod, zauctZUR, zauctD, table, newSETfields, uct_predpis, platodoklad) !
-        RT.Send(this.Owner, "P_Zurnal", lc_tmst_v, Global.Functions.CCODE, rodC, "V", "M", Global.Functions.G_FORMAT[0], 0, __Usual._NIL, lcKOD);
+        RT.Send(this.Owner, "P_Zurnal", lc_tmst_v, Global.Functions.CCODE, rodC, "V", "M", Global.Functions.G_FORMAT[0], 0, __Usual._NIL, lnP_dan);
         RT.Send(this.Owner, "Commit");
         // Only the local count is decremented. Once it reaches zero the window closes instead of
         // reopening.
@@ -256,9 +256,9 @@ public partial class W_Zmluvy : VO.DataWindow
         retString = retString + ("  Veta:" + Core.AllTrim(RT.Str(RT.IVarGet(oServer, "RecNo"), 6)));
         retString = retString + "/";
         retString = retString + Core.AllTrim(RT.Str(RT.IVarGet(oServer, "RecCount"), 6));
-        if (RT.Len(Global.Functions.UnicavoFilter) != 0)
+        if (RT.Len(Global.Functions.SQL_FILTER) != 0)
         {
-            retString = retString + (" Filter:" + Global.Functions.UnicavoFilter);
+            retString = retString + (" Filter:" + Global.Functions.SQL_FILTER);
         }
         if (RT.Len(Global.Functions.SQL_BYORDER) != 0)
         {

@@ -36,9 +36,9 @@ public partial class ContractDataWindow : VO.DataWindow
 		xx += "/";
 		xx += Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecCount"), 6));
 		// Filter and index are appended only when set, which keeps the caption short otherwise.
-		if (RT.Len(Glob.UnicavoFilter) != 0)
+		if (RT.Len(Glob.SQL_FILTER) != 0)
 		{
-			xx += " Filter:" + Glob.UnicavoFilter;
+			xx += " Filter:" + Glob.SQL_FILTER;
 		}
 		if (RT.Len(Glob.SQL_BYORDER) != 0)
 		{
