@@ -59,7 +59,7 @@ namespace Tests
             browse.Server.GoTo(2);
             ContractDataWindow edit = Edit();
             Ctl(edit, "oDCperc2").Value = 30.0;
-            Ctl(edit, "NoteEdit").Value = "zvýšené";
+            Ctl(edit, "oDCpozn").Value = "zvýšené";
             Ctl(edit, "oDCstredisko").Value = "C3";
             Ctl(edit, "oDCpor_cis").Value = 7;
             Ctl(edit, "oDCRODCIS1").Value = "";
@@ -94,13 +94,13 @@ namespace Tests
             Ctl(edit, "oDCperc2").Value = 25.456;
             Assert.Equal(25.46, (double)edit.PrepocetDane());
             Assert.Equal(20.46, (double)Ctl(edit, "oDCspolu").Value, 2);
-            Assert.Equal("5/2011-Nájo/B2", (string)Ctl(edit, "EvcEdit").Value);
+            Assert.Equal("5/2011-Nájo/B2", (string)Ctl(edit, "oDCEVC").Value);
             Ctl(edit, "oDCukoncenie").Value = true;
             Ctl(edit, "oDCstredisko").Value = "";
             Ctl(edit, "oDCtyp_zml").Value = "Neznámy";
             Assert.Equal(0, (double)edit.PrepocetDane());
-            Assert.Equal(-5.0, (double)Ctl(edit, "IncreasedTaxEdit").Value);
-            Assert.Equal(" ", (string)Ctl(edit, "EvcEdit").Value);
+            Assert.Equal(-5.0, (double)Ctl(edit, "oDCzvysp_dan").Value);
+            Assert.Equal(" ", (string)Ctl(edit, "oDCEVC").Value);
             Assert.Equal("Neznámy", (string)Ctl(edit, "oDCtyp_zml").Value);
             Assert.Contains("Nenašiel sa v číselníku", TextBox.Shown.Single());
         }
@@ -108,8 +108,8 @@ namespace Tests
         [Fact]
         public void PreValidate_of_the_browse_fills_the_euro_fields()
         {
-            Ctl(browse, "TaxEdit").Value = 10.0;
-            Ctl(browse, "PaidTaxEdit").Value = 1.0;
+            Ctl(browse, "oDCp_dan").Value = 10.0;
+            Ctl(browse, "oDCuhrp_dan").Value = 1.0;
             Ctl(browse, "oDCspolu").Value = 9.0;
             browse.PreValidate();
             Assert.Equal(301.26, (double)Ctl(browse, "oDCep_dan").Value);
@@ -121,10 +121,10 @@ namespace Tests
         {
             ContractDataWindow edit = Edit();
             edit.btnInsertUctoZmluvy();
-            Assert.Equal("1", (string)Ctl(edit, "DecisionEvcEdit").Value);
+            Assert.Equal("1", (string)Ctl(edit, "oDCPOV_EVC").Value);
             Exec("drop table UCTO.dbo.REGZMLUV");
             edit.btnInsertUctoZmluvy();
-            Assert.Equal("", (string)Ctl(edit, "DecisionEvcEdit").Value);
+            Assert.Equal("", (string)Ctl(edit, "oDCPOV_EVC").Value);
         }
 
         [Fact]

@@ -33,31 +33,31 @@ public partial class ContractDataWindow : VO.DataWindow
         }
         object oServer = XSharp.__Usual.ToObject(uServer);
 
-        if (XSharp.RT.Functions.IVarGet(oServer, "p_dan") != TaxEdit.Value)
+        if (XSharp.RT.Functions.IVarGet(oServer, "p_dan") != oDCp_dan.Value)
         {
             lDan = true;
         }
 
         cUpdSql = "update " + (string)Global.Functions.G_FORMAT[0] + " set rodcis=" + Number(oDCRODCIS);
         cUpdSql += ",rodcis1=" + Number(oDCRODCIS1);
-        cUpdSql += ",priezvisko='" + SqlText(Trimmed(SurnameEdit));
-        cUpdSql += "',ks='" + SqlText(Trimmed(KsEdit));
+        cUpdSql += ",priezvisko='" + SqlText(Trimmed(oDCPRIEZVISKO));
+        cUpdSql += "',ks='" + SqlText(Trimmed(oDCKs));
         cUpdSql += "',prav='" + Flag(oDCprav);
-        cUpdSql += "',evc='" + SqlText(Trimmed(EvcEdit));
+        cUpdSql += "',evc='" + SqlText(Trimmed(oDCEVC));
         cUpdSql += "',predmet='" + SqlText(Trimmed(oDCPREDMET));
-        cUpdSql += "',druh='" + SqlText(Trimmed(KindCombo));
+        cUpdSql += "',druh='" + SqlText(Trimmed(oDCDruh));
         cUpdSql += "',dodatok='" + Flag(oDCdodatok);
-        cUpdSql += "',k_zmluve='" + SqlText(Trimmed(ContractKEdit));
+        cUpdSql += "',k_zmluve='" + SqlText(Trimmed(oDCk_zmluve));
         cUpdSql += "',podpisal='" + SqlText(Trimmed(oDCPodpisal));
         cUpdSql += "',podpisal1='" + SqlText(Trimmed(oDCPodpisal1));
         cUpdSql += "',vymera=" + Amount(oDCVymera, 13, 2);
-        cUpdSql += ",sadzba=" + Amount(RateEdit, 8, 3);
-        cUpdSql += ",p_dan=" + Amount(TaxEdit, 13, 2);
-        cUpdSql += ",uhrp_dan=" + Amount(PaidTaxEdit, 13, 2);
-        cUpdSql += ",zvysp_dan=" + Amount(IncreasedTaxEdit, 13, 2);
+        cUpdSql += ",sadzba=" + Amount(oDCsadzba, 8, 3);
+        cUpdSql += ",p_dan=" + Amount(oDCp_dan, 13, 2);
+        cUpdSql += ",uhrp_dan=" + Amount(oDCuhrp_dan, 13, 2);
+        cUpdSql += ",zvysp_dan=" + Amount(oDCzvysp_dan, 13, 2);
         cUpdSql += ",pokuty=" + Amount(oDCpokuty, 13, 2);
-        cUpdSql += ",uhrpok=" + Amount(PaidPenaltiesEdit, 13, 2);
-        cUpdSql += ",zvyspok=" + Amount(IncreasedPenaltiesEdit, 13, 2);
+        cUpdSql += ",uhrpok=" + Amount(oDCuhrpok, 13, 2);
+        cUpdSql += ",zvyspok=" + Amount(oDCzvyspok, 13, 2);
         cUpdSql += ",spolu=" + Amount(oDCspolu, 13, 2);
         if (NoDate((string)oDCPLATNOD.CurrentText))
         {
@@ -75,42 +75,42 @@ public partial class ContractDataWindow : VO.DataWindow
         {
             cUpdSql += "',platndo='" + SqlText((string)oDCPLATNDO.CurrentText);
         }
-        if (NoDate((string)YearFromEdit.CurrentText))
+        if (NoDate((string)oDCVROKU_OD.CurrentText))
         {
             cUpdSql += "',vroku_od='" + XSharp.Core.Functions.Space(10u);
         }
         else
         {
-            cUpdSql += "',vroku_od='" + SqlText((string)YearFromEdit.CurrentText);
+            cUpdSql += "',vroku_od='" + SqlText((string)oDCVROKU_OD.CurrentText);
         }
-        if (NoDate((string)YearToEdit.CurrentText))
+        if (NoDate((string)oDCVROKU_DO.CurrentText))
         {
             cUpdSql += "',vroku_do='" + XSharp.Core.Functions.Space(10u);
         }
         else
         {
-            cUpdSql += "',vroku_do='" + SqlText((string)YearToEdit.CurrentText);
+            cUpdSql += "',vroku_do='" + SqlText((string)oDCVROKU_DO.CurrentText);
         }
 
-        cUpdSql += "',pozn='" + SqlText(Trimmed(NoteEdit));
-        cUpdSql += "',zpnazov='" + SqlText(Trimmed(PartyNameEdit));
+        cUpdSql += "',pozn='" + SqlText(Trimmed(oDCpozn));
+        cUpdSql += "',zpnazov='" + SqlText(Trimmed(oDCZPnazov));
         cUpdSql += "',zpico='" + SqlText(Trimmed(oDCZPico));
         cUpdSql += "',zpulica='" + SqlText(Trimmed(oDCZPulica));
         cUpdSql += "',zpmesto='" + SqlText(Trimmed(oDCZPmesto));
         cUpdSql += "',parccislo='" + SqlText(Trimmed(oDCparccislo));
-        cUpdSql += "',platzml='" + SqlText(Trimmed(PaymentAmountEdit));
+        cUpdSql += "',platzml='" + SqlText(Trimmed(oDCplatzml));
         cUpdSql += "',celk_cena=" + Amount(oDCcelk_cena, 13, 2);
         cUpdSql += ",perc1=" + Amount(oDCperc1, 13, 2);
         cUpdSql += ",perc2=" + Amount(oDCperc2, 13, 2);
-        cUpdSql += ",pov_evc='" + SqlText(Trimmed(DecisionEvcEdit));
+        cUpdSql += ",pov_evc='" + SqlText(Trimmed(oDCPOV_EVC));
         cUpdSql += "',pov_dat='" + SqlText(Trimmed(oDCpov_dat));
         cUpdSql += "',pov_ucel='" + SqlText(Trimmed(oDCPOV_UCEL));
         cUpdSql += "',zpico1='" + SqlText(Trimmed(oDCZPico1));
         cUpdSql += "',zpmesto1='" + SqlText(Trimmed(oDCZPmesto1));
-        cUpdSql += "',zpnazov1='" + SqlText(Trimmed(Party2NameEdit));
+        cUpdSql += "',zpnazov1='" + SqlText(Trimmed(oDCZPnazov1));
         cUpdSql += "',zpulica1='" + SqlText(Trimmed(oDCZPulica1));
         cUpdSql += "',prev_prav='" + SqlText(Trimmed(oDCprev_prav));
-        cUpdSql += "',korekcia='" + Flag(CorrectionCheck);
+        cUpdSql += "',korekcia='" + Flag(oDCKorekcia);
         cUpdSql += "',ukoncenie='" + Flag(oDCukoncenie);
         cUpdSql += "',upr_next_rok='" + Flag(oDCUpr_next_rok);
         cUpdSql += "',por_cis=" + Amount(oDCpor_cis, 13, 2);
@@ -131,7 +131,7 @@ public partial class ContractDataWindow : VO.DataWindow
         {
             if (lDan)                   // Zmena PDP
             {
-                XSharp.RT.Functions.Send(Owner, "P_Zurnal", XSharp.RT.Functions.IVarGet(oServer, "tmst"), (XSharp.__Usual)Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "Zmluvy_z", TaxEdit.Value, XSharp.__Usual._NIL, XSharp.RT.Functions.IVarGet(oServer, "p_dan"));
+                XSharp.RT.Functions.Send(Owner, "P_Zurnal", XSharp.RT.Functions.IVarGet(oServer, "tmst"), (XSharp.__Usual)Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "Zmluvy_z", oDCp_dan.Value, XSharp.__Usual._NIL, XSharp.RT.Functions.IVarGet(oServer, "p_dan"));
             }
             BolaZmena = false;
         }

@@ -106,21 +106,21 @@ namespace Norrelin.Public
             }
             oDCperc2.ReadOnly = false;
             oDCperc2.Value = Utilities.Functions.EuroOdsekni((__Float)oDCperc2.Value);
-            TaxEdit.Value = oDCperc2.Value;
+            oDCp_dan.Value = oDCperc2.Value;
             // A terminated contract carries no tax, whatever perc2 holds.
             if ((bool)oDCukoncenie.Value)
             {
-                TaxEdit.Value = 0;
+                oDCp_dan.Value = 0;
             }
             // The increase is the tax less the amount already paid, for example 100 - 40 = 60.
-            IncreasedTaxEdit.Value = TaxEdit.Value - PaidTaxEdit.Value;
-            oDCspolu.Value = Utilities.Functions.EuroOdsekni(IncreasedTaxEdit.Value);
+            oDCzvysp_dan.Value = oDCp_dan.Value - oDCuhrp_dan.Value;
+            oDCspolu.Value = Utilities.Functions.EuroOdsekni(oDCzvysp_dan.Value);
             // The reference is built only when all four parts are filled in. For example, por_cis
             // 12, rok "A1", typ "ABCDE" and stredisko " S1 " give "12/A1-ABCD/S1".
             if (oDCpor_cis.Value > 0 && Len(oDCrok.Value) > 0 &&
                 Len(oDCtyp_zml.Value) > 0 && Len(oDCstredisko.Value) != 0)
             {
-                EvcEdit.Value = (__Usual)(XSharp.Core.Functions.AllTrim(Str(oDCpor_cis.Value, 6)) + "/") +
+                oDCEVC.Value = (__Usual)(XSharp.Core.Functions.AllTrim(Str(oDCpor_cis.Value, 6)) + "/") +
                     oDCrok.Value + "-" + XSharp.Core.Functions.RTrim(SubStr(XSharp.Core.Functions.AllTrim((string)oDCtyp_zml.Value), 1, 4)) + "/" +
                     XSharp.Core.Functions.AllTrim((string)oDCstredisko.Value);
             }
@@ -128,9 +128,9 @@ namespace Norrelin.Public
             {
                 // A single space is stored rather than an empty string when the reference cannot
                 // be built.
-                EvcEdit.Value = " ";
+                oDCEVC.Value = " ";
             }
-            return TaxEdit.Value;
+            return oDCp_dan.Value;
         }
 
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
@@ -150,8 +150,8 @@ namespace Norrelin.Public
                 {
                     // Euro amounts are derived from the current tax values multiplied by GEuroKurz
                     // and are not entered directly.
-                    oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)TaxEdit.Value * Global.Functions.GEuroKurz));
-                    oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)PaidTaxEdit.Value * Global.Functions.GEuroKurz));
+                    oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCp_dan.Value * Global.Functions.GEuroKurz));
+                    oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCuhrp_dan.Value * Global.Functions.GEuroKurz));
                     oDCespolu.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCspolu.Value * Global.Functions.GEuroKurz));
                 }
             }

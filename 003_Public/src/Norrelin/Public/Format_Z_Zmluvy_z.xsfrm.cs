@@ -51,17 +51,17 @@ public partial class ContractDataWindow : VO.DataWindow
 	public virtual __Usual btnInsertUctoZmluvy(params __Usual[] x)
 	{
 		int nZaznam;
-		nZaznam = (int)Uctovnictvo.Functions.InsertUctoZmluvy(oDCRODCIS.Value, oDCRODCIS1.Value, SurnameEdit.Value, oDCprav.Value);
+		nZaznam = (int)Uctovnictvo.Functions.InsertUctoZmluvy(oDCRODCIS.Value, oDCRODCIS1.Value, oDCPRIEZVISKO.Value, oDCprav.Value);
 		// A result of -1 means the insert failed and the decision number field is cleared; any
 		// other result is written as the new number.
 		if (nZaznam == -1)
 		{
 			Utilities.Functions.OZT("Chyba", "Chyba pri zápise zmluvy do zmlúv pre zverejnenie");
-			DecisionEvcEdit.Value = "";
+			oDCPOV_EVC.Value = "";
 		}
 		else
 		{
-			DecisionEvcEdit.Value = Core.AllTrim(RT.Str(nZaznam));
+			oDCPOV_EVC.Value = Core.AllTrim(RT.Str(nZaznam));
 		}
 		return default(__Usual);
 	}
@@ -126,39 +126,39 @@ public partial class ContractDataWindow : VO.DataWindow
 	public virtual __Usual EnableZmluvy_z(params __Usual[] x)
 	{
 		oDCRODCIS1.ReadOnly = false;
-		EvcEdit.ReadOnly = false;
+		oDCEVC.ReadOnly = false;
 		oDCparccislo.ReadOnly = false;
-		PaymentAmountEdit.ReadOnly = false;
+		oDCplatzml.ReadOnly = false;
 		oDCprev_prav.ReadOnly = false;
 		oDCPREDMET.ReadOnly = false;
 		oDCcelk_cena.ReadOnly = false;
 		oDCperc1.ReadOnly = false;
 		oDCperc2.ReadOnly = false;
 		oDCVymera.ReadOnly = false;
-		RateEdit.ReadOnly = false;
-		TaxEdit.ReadOnly = false;
+		oDCsadzba.ReadOnly = false;
+		oDCp_dan.ReadOnly = false;
 
 		oDCPLATNOD.ReadOnly = false;
 		oDCPLATNDO.ReadOnly = false;
-		YearFromEdit.ReadOnly = false;
-		YearToEdit.ReadOnly = false;
-		DecisionEvcEdit.ReadOnly = false;
+		oDCVROKU_OD.ReadOnly = false;
+		oDCVROKU_DO.ReadOnly = false;
+		oDCPOV_EVC.ReadOnly = false;
 		oDCpov_dat.ReadOnly = false;
 		oDCPOV_UCEL.ReadOnly = false;
-		NoteEdit.ReadOnly = false;
+		oDCpozn.ReadOnly = false;
 
 		oDCZPico.ReadOnly = false;
-		PartyNameEdit.ReadOnly = false;
+		oDCZPnazov.ReadOnly = false;
 		oDCZPulica.ReadOnly = false;
 		oDCZPmesto.ReadOnly = false;
 		oDCZPico1.ReadOnly = false;
-		Party2NameEdit.ReadOnly = false;
+		oDCZPnazov1.ReadOnly = false;
 		oDCZPulica1.ReadOnly = false;
 		oDCZPmesto1.ReadOnly = false;
 
-		ContractKEdit.ReadOnly = false;
-		KindCombo.Enable();
-		CorrectionCheck.Enable();
+		oDCk_zmluve.ReadOnly = false;
+		oDCDruh.Enable();
+		oDCKorekcia.Enable();
 		oDCdodatok.Enable();
 		oDCukoncenie.Enable();
 		oDCUpr_next_rok.Enable();
@@ -212,47 +212,47 @@ public partial class ContractDataWindow : VO.DataWindow
 
 		oDCRODCIS.Value = Field("rodcis");
 		oDCRODCIS1.Value = Field("rodcis1");
-		SurnameEdit.Value = Field("priezvisko");
-		KsEdit.Value = Field("ks");
+		oDCPRIEZVISKO.Value = Field("priezvisko");
+		oDCKs.Value = Field("ks");
 		oDCprav.Value = Field("prav");
-		EvcEdit.Value = Text("evc");
+		oDCEVC.Value = Text("evc");
 		oDCPREDMET.Value = Text("predmet");
-		KindCombo.Value = Field("druh");
+		oDCDruh.Value = Field("druh");
 		oDCVymera.Value = Field("vymera");
-		RateEdit.Value = Field("sadzba");
-		TaxEdit.Value = Field("p_dan");
-		PaidTaxEdit.Value = Field("uhrp_dan");
-		IncreasedTaxEdit.Value = Field("zvysp_dan");
+		oDCsadzba.Value = Field("sadzba");
+		oDCp_dan.Value = Field("p_dan");
+		oDCuhrp_dan.Value = Field("uhrp_dan");
+		oDCzvysp_dan.Value = Field("zvysp_dan");
 		oDCpokuty.Value = Field("pokuty");
-		PaidPenaltiesEdit.Value = Field("uhrpok");
-		IncreasedPenaltiesEdit.Value = Field("zvyspok");
+		oDCuhrpok.Value = Field("uhrpok");
+		oDCzvyspok.Value = Field("zvyspok");
 		oDCspolu.Value = Field("spolu");
 		oDCPLATNOD.Value = Field("platnod");
 		oDCPLATNDO.Value = Field("platndo");
-		YearFromEdit.Value = Field("vroku_od");
-		YearToEdit.Value = Field("vroku_do");
-		NoteEdit.Value = Text("POZN");
+		oDCVROKU_OD.Value = Field("vroku_od");
+		oDCVROKU_DO.Value = Field("vroku_do");
+		oDCpozn.Value = Text("POZN");
 		oDCZPico.Value = Text("zpICO");
-		PartyNameEdit.Value = Text("zpnazov");
+		oDCZPnazov.Value = Text("zpnazov");
 		oDCZPulica.Value = Text("zpulica");
 		oDCZPmesto.Value = Text("zpmesto");
 		oDCparccislo.Value = Text("parccislo");
-		PaymentAmountEdit.Value = Field("platzml");
+		oDCplatzml.Value = Field("platzml");
 		oDCcelk_cena.Value = Field("celk_cena");
 		oDCperc1.Value = Field("perc1");
 		oDCperc2.Value = Field("perc2");
-		DecisionEvcEdit.Value = Field("pov_evc");
+		oDCPOV_EVC.Value = Field("pov_evc");
 		oDCpov_dat.Value = Field("pov_dat");
 		oDCPOV_UCEL.Value = Text("pov_ucel");
 		oDCZPico1.Value = Text("zpico1");
-		Party2NameEdit.Value = Text("zpnazov1");
+		oDCZPnazov1.Value = Text("zpnazov1");
 		oDCZPulica1.Value = Text("zpulica1");
 		oDCZPmesto1.Value = Text("zpmesto1");
 		oDCprev_prav.Value = Field("prev_prav");
 
 		// Logical fields compare against ".T.", so any other stored value leaves the checkbox
 		// unchecked.
-		CorrectionCheck.Value = __Usual.__InexactEquals(Field("Korekcia"), ".T.");
+		oDCKorekcia.Value = __Usual.__InexactEquals(Field("Korekcia"), ".T.");
 		oDCUpr_next_rok.Value = __Usual.__InexactEquals(Field("Upr_next_rok"), ".T.");
 		oDCukoncenie.Value = __Usual.__InexactEquals(Field("ukoncenie"), ".T.");
 
@@ -262,16 +262,16 @@ public partial class ContractDataWindow : VO.DataWindow
 		oDCtyp_zml.Value = Field("typ_zml");
 		oDCstredisko.Value = Text("stredisko");
 		oDCdodatok.Value = Field("dodatok");
-		ContractKEdit.Value = Text("k_zmluve");
+		oDCk_zmluve.Value = Text("k_zmluve");
 		oDCPodpisal.Value = Text("podpisal");
 		oDCPodpisal1.Value = Text("podpisal1");
 		// Euro amounts are derived by converting the tax, the paid tax and the total at the global
-		// rate. This needs TaxEdit, PaidTaxEdit and oDCspolu to be filled first, so this block
+		// rate. This needs oDCp_dan, oDCuhrp_dan and oDCspolu to be filled first, so this block
 		// must stay after the assignments above.
 		if (Glob.GEuro)
 		{
-			oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)TaxEdit.Value * Glob.GEuroKurz);
-			oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)PaidTaxEdit.Value * Glob.GEuroKurz);
+			oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCp_dan.Value * Glob.GEuroKurz);
+			oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCuhrp_dan.Value * Glob.GEuroKurz);
 			oDCespolu.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCspolu.Value * Glob.GEuroKurz);
 		}
 		return __Usual._NIL;
