@@ -256,11 +256,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._chkutorok9, x);
 		}
 	}
-	/// <summary>
-	/// This name differs in form from its symbol _id_upvs, so search by the symbol, not the
-	/// property name, when tracing where this field is stored.
-	/// </summary>
-	public virtual XSharp.__Usual IdUpvs {
+	public virtual XSharp.__Usual id_upvs {
 		get {
 			return FIELDGET(FieldSymbols._id_upvs);
 		}
@@ -269,11 +265,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._id_upvs, x);
 		}
 	}
-	/// <summary>
-	/// Correction is bound to the _korekcia symbol. The English property name and the symbol name
-	/// differ, so renaming one does not rename the other.
-	/// </summary>
-	public virtual XSharp.__Usual Correction {
+	public virtual XSharp.__Usual Korekcia {
 		get {
 			return FIELDGET(FieldSymbols._korekcia);
 		}
@@ -283,10 +275,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// ConstantSymbol maps to _ks. It is a plain pass-through with no formatting or padding applied
+	/// Ks maps to _ks. It is a plain pass-through with no formatting or padding applied
 	/// on read or write.
 	/// </summary>
-	public virtual XSharp.__Usual ConstantSymbol {
+	public virtual XSharp.__Usual Ks {
 		get {
 			return FIELDGET(FieldSymbols._ks);
 		}
@@ -296,10 +288,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// DataFlag and DataFlag1 to DataFlag12 map to _ma_dat and _ma_dat1 to _ma_dat12. The suffix on
+	/// ma_dat and ma_dat1 to ma_dat12 map to _ma_dat and _ma_dat1 to _ma_dat12. The suffix on
 	/// the property always equals the suffix on the symbol.
 	/// </summary>
-	public virtual XSharp.__Usual DataFlag {
+	public virtual XSharp.__Usual ma_dat {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat);
 		}
@@ -308,7 +300,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag1 {
+	public virtual XSharp.__Usual ma_dat1 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat1);
 		}
@@ -317,7 +309,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat1, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag10 {
+	public virtual XSharp.__Usual ma_dat10 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat10);
 		}
@@ -326,7 +318,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat10, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag11 {
+	public virtual XSharp.__Usual ma_dat11 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat11);
 		}
@@ -335,7 +327,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat11, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag12 {
+	public virtual XSharp.__Usual ma_dat12 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat12);
 		}
@@ -344,7 +336,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat12, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag2 {
+	public virtual XSharp.__Usual ma_dat2 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat2);
 		}
@@ -353,7 +345,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat2, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag3 {
+	public virtual XSharp.__Usual ma_dat3 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat3);
 		}
@@ -362,7 +354,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat3, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag4 {
+	public virtual XSharp.__Usual ma_dat4 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat4);
 		}
@@ -371,7 +363,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat4, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag5 {
+	public virtual XSharp.__Usual ma_dat5 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat5);
 		}
@@ -380,7 +372,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat5, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag6 {
+	public virtual XSharp.__Usual ma_dat6 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat6);
 		}
@@ -389,7 +381,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat6, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag7 {
+	public virtual XSharp.__Usual ma_dat7 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat7);
 		}
@@ -398,7 +390,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat7, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag8 {
+	public virtual XSharp.__Usual ma_dat8 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat8);
 		}
@@ -407,7 +399,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._ma_dat8, x);
 		}
 	}
-	public virtual XSharp.__Usual DataFlag9 {
+	public virtual XSharp.__Usual ma_dat9 {
 		get {
 			return FIELDGET(FieldSymbols._ma_dat9);
 		}
@@ -417,10 +409,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// Tax reads _p_dan, while PaymentTax further down reads _uhrp_dan. They are separate fields,
+	/// p_dan reads _p_dan, while uhrp_dan further down reads _uhrp_dan. They are separate fields,
 	/// and neither property computes the other.
 	/// </summary>
-	public virtual XSharp.__Usual Tax {
+	public virtual XSharp.__Usual p_dan {
 		get {
 			return FIELDGET(FieldSymbols._p_dan);
 		}
@@ -430,9 +422,9 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// Percent is stored as given. This class does not scale or bound it.
+	/// perc is stored as given. This class does not scale or bound it.
 	/// </summary>
-	public virtual XSharp.__Usual Percent {
+	public virtual XSharp.__Usual perc {
 		get {
 			return FIELDGET(FieldSymbols._perc);
 		}
@@ -477,7 +469,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._popis_ws, x);
 		}
 	}
-	public virtual XSharp.__Usual Note {
+	public virtual XSharp.__Usual pozn {
 		get {
 			return FIELDGET(FieldSymbols._pozn);
 		}
@@ -486,7 +478,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._pozn, x);
 		}
 	}
-	public virtual XSharp.__Usual LegalRight {
+	public virtual XSharp.__Usual prav {
 		get {
 			return FIELDGET(FieldSymbols._prav);
 		}
@@ -505,10 +497,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// LicensePlate (_r_z) and RegistrationMark (_spz) are two separate fields. Writing one leaves
+	/// r_z and spz are two separate fields. Writing one leaves
 	/// the other as it was.
 	/// </summary>
-	public virtual XSharp.__Usual LicensePlate {
+	public virtual XSharp.__Usual r_z {
 		get {
 			return FIELDGET(FieldSymbols._r_z);
 		}
@@ -549,10 +541,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// Rate and Rate1 to Rate12 map to _sadzba and _sadzba1 to _sadzba12, the same numbering as the
-	/// DataFlag and VYMERA series. Keep the three series aligned when adding or removing an index.
+	/// sadzba and sadzba1 to sadzba12 map to _sadzba and _sadzba1 to _sadzba12, the same numbering as
+	/// the ma_dat and VYMERA series. Keep the three series aligned when adding or removing an index.
 	/// </summary>
-	public virtual XSharp.__Usual Rate {
+	public virtual XSharp.__Usual sadzba {
 		get {
 			return FIELDGET(FieldSymbols._sadzba);
 		}
@@ -561,7 +553,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate1 {
+	public virtual XSharp.__Usual sadzba1 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba1);
 		}
@@ -570,7 +562,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba1, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate10 {
+	public virtual XSharp.__Usual sadzba10 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba10);
 		}
@@ -579,7 +571,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba10, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate11 {
+	public virtual XSharp.__Usual sadzba11 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba11);
 		}
@@ -588,7 +580,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba11, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate12 {
+	public virtual XSharp.__Usual sadzba12 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba12);
 		}
@@ -597,7 +589,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba12, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate2 {
+	public virtual XSharp.__Usual sadzba2 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba2);
 		}
@@ -606,7 +598,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba2, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate3 {
+	public virtual XSharp.__Usual sadzba3 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba3);
 		}
@@ -615,7 +607,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba3, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate4 {
+	public virtual XSharp.__Usual sadzba4 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba4);
 		}
@@ -624,7 +616,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba4, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate5 {
+	public virtual XSharp.__Usual sadzba5 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba5);
 		}
@@ -633,7 +625,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba5, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate6 {
+	public virtual XSharp.__Usual sadzba6 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba6);
 		}
@@ -642,7 +634,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba6, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate7 {
+	public virtual XSharp.__Usual sadzba7 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba7);
 		}
@@ -651,7 +643,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba7, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate8 {
+	public virtual XSharp.__Usual sadzba8 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba8);
 		}
@@ -660,7 +652,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._sadzba8, x);
 		}
 	}
-	public virtual XSharp.__Usual Rate9 {
+	public virtual XSharp.__Usual sadzba9 {
 		get {
 			return FIELDGET(FieldSymbols._sadzba9);
 		}
@@ -683,7 +675,7 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// spolu is a stored field, not a computed sum. Setting Rate or VYMERA values does not update
+	/// spolu is a stored field, not a computed sum. Setting sadzba or VYMERA values does not update
 	/// it, and the value is whatever was last written.
 	/// </summary>
 	public virtual XSharp.__Usual spolu {
@@ -695,7 +687,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._spolu, x);
 		}
 	}
-	public virtual XSharp.__Usual RegistrationMark {
+	public virtual XSharp.__Usual spz {
 		get {
 			return FIELDGET(FieldSymbols._spz);
 		}
@@ -704,7 +696,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._spz, x);
 		}
 	}
-	public virtual XSharp.__Usual TypeWs {
+	public virtual XSharp.__Usual typ_ws {
 		get {
 			return FIELDGET(FieldSymbols._typ_ws);
 		}
@@ -718,14 +710,14 @@ public partial class W_Verej : VO.DataWindow {
 	/// it is a private method rather than a property. Nothing in this class writes
 	/// _uhrada_bez_uhrady through an accessor.
 	/// </summary>
-	private XSharp.__Usual UnpaidPayment() {
+	private XSharp.__Usual uhrada_bez_uhrady() {
 		return FIELDGET(FieldSymbols._uhrada_bez_uhrady);
 	}
 	/// <summary>
-	/// PaymentTax (_uhrp_dan) and PaymentOk (_uhrpok) are written independently. Setting one does
+	/// uhrp_dan and uhrpok are written independently. Setting one does
 	/// not change the other.
 	/// </summary>
-	public virtual XSharp.__Usual PaymentTax {
+	public virtual XSharp.__Usual uhrp_dan {
 		get {
 			return FIELDGET(FieldSymbols._uhrp_dan);
 		}
@@ -734,7 +726,7 @@ public partial class W_Verej : VO.DataWindow {
 			FIELDPUT(FieldSymbols._uhrp_dan, x);
 		}
 	}
-	public virtual XSharp.__Usual PaymentOk {
+	public virtual XSharp.__Usual uhrpok {
 		get {
 			return FIELDGET(FieldSymbols._uhrpok);
 		}
@@ -901,10 +893,10 @@ public partial class W_Verej : VO.DataWindow {
 		}
 	}
 	/// <summary>
-	/// DisabilityCard maps to _ztp. Like the other accessors it is virtual, so a subclass can
+	/// ztp maps to _ztp. Like the other accessors it is virtual, so a subclass can
 	/// override it to add behavior on get or set.
 	/// </summary>
-	public virtual XSharp.__Usual DisabilityCard {
+	public virtual XSharp.__Usual ztp {
 		get {
 			return FIELDGET(FieldSymbols._ztp);
 		}
