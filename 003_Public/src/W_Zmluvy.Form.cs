@@ -247,19 +247,15 @@ public partial class W_Zmluvy : DataWindow
 
 	public virtual __Usual Opustiť(params __Usual[] args)
 	{
-		const int BUTTONYESNO = 4;
-		const int BOXICONQUESTIONMARK = 32;
-		const int BOXREPLYYES = 6;
-
 		__Usual nRec = RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO");
 
 		if (BolaZmena)
 		{
 			TextBox oTextBox = new TextBox(Owner, "Varovanie", "Chceš skutočne návrat bez zápisu ?");
-			oTextBox.Type = BOXICONQUESTIONMARK + BUTTONYESNO;
+			oTextBox.Type = TextBox.BOXICONQUESTIONMARK + TextBox.BUTTONYESNO;
 			// Answering no keeps the window open with its edits. Answering yes rolls back the
 			// owner's pending changes before closing.
-			if (oTextBox.Show() == BOXREPLYYES)
+			if (oTextBox.Show() == TextBox.BOXREPLYYES)
 			{
 				RT.Send(Owner, "Rollback");
 			}

@@ -160,9 +160,9 @@ public partial class W_Zmluvy : VO.DataWindow
         string lc_stringSQL;
         __Usual lnPocetViet = RT.IVarGet(__Usual.ToObject(Server), "reccount");
         VO.TextBox oBox = new VO.TextBox(this.Owner, "Vymazanie", "Skutočne chceš vymazať?");
-        oBox.Type = 36;
+        oBox.Type = VO.TextBox.BUTTONYESNO + VO.TextBox.BOXICONQUESTIONMARK;
         // Proceeds only on Yes.
-        if (oBox.Show() != 6)
+        if (oBox.Show() != VO.TextBox.BOXREPLYYES)
         {
             return __Usual._NIL;
         }

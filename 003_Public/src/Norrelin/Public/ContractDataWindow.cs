@@ -5,9 +5,6 @@ namespace Norrelin.Public
 {
     public partial class ContractDataWindow : VO.DataWindow
     {
-        private const int YesNoQuestionType = 4 | 32;
-        private const int YesAnswer = 6;
-
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
         public override __Usual OK(params __Usual[] args)
         {
@@ -35,8 +32,8 @@ namespace Norrelin.Public
             if (BolaZmena)
             {
                 VO.TextBox box = new VO.TextBox(this.Owner, "Varovanie", "Chceš skutočne návrat bez zápisu ?");
-                box.Type = YesNoQuestionType;
-                if (box.Show() == YesAnswer)
+                box.Type = VO.TextBox.BUTTONYESNO + VO.TextBox.BOXICONQUESTIONMARK;
+                if (box.Show() == VO.TextBox.BOXREPLYYES)
                 {
                     // Pending changes are discarded before the window closes.
                     Send(this.Owner, "Rollback");
@@ -218,8 +215,8 @@ namespace Norrelin.Public
             __Usual lastRec = IVarGet(__Usual.ToObject(Server), "reccount");
 
             VO.TextBox box = new VO.TextBox(this.Owner, "Vymazanie", "Skutočne chceš vymazať?");
-            box.Type = YesNoQuestionType;
-            if (box.Show() != YesAnswer)
+            box.Type = VO.TextBox.BUTTONYESNO + VO.TextBox.BOXICONQUESTIONMARK;
+            if (box.Show() != VO.TextBox.BOXREPLYYES)
             {
                 return __Usual._NIL;
             }
