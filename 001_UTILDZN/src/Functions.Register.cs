@@ -160,7 +160,7 @@ namespace UTILDZN
                     }
 
                     result = "";
-                    while (!(bool)oGetUDaje.EoF)
+                    while (!oGetUDaje.EoF)
                     {
                         tmst = Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._tmst));
                         email = Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._email));
@@ -284,7 +284,7 @@ namespace UTILDZN
             Konzola.WriteLine("UTILDZN.VratSpis()", cSqlSpis);
             oRSpis = (SQLSelect)__Usual.ToObject(SQLSel(cSqlSpis));
             // A null selection or one that is empty at BoF both give 0.
-            if (oRSpis == null || (bool)oRSpis.BoF)
+            if (oRSpis == null || oRSpis.BoF)
             {
                 if (oRSpis != null)
                 {
@@ -371,9 +371,9 @@ namespace UTILDZN
                 return false;
             }
 
-            if (!(bool)oGetUDaje.EoF || !(bool)oGetUDaje.BoF)
+            if (!oGetUDaje.EoF || !oGetUDaje.BoF)
             {
-                while (!(bool)oGetUDaje.EoF)
+                while (!oGetUDaje.EoF)
                 {
                     cRet = cRet + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._ulica));
                     oGetUDaje.Skip();
@@ -397,9 +397,9 @@ namespace UTILDZN
                 return false;
             }
 
-            if (!(bool)oGetUDaje.EoF || !(bool)oGetUDaje.BoF)
+            if (!oGetUDaje.EoF || !oGetUDaje.BoF)
             {
-                while (!(bool)oGetUDaje.EoF)
+                while (!oGetUDaje.EoF)
                 {
                     cRet2 = cRet2 + "\r\n" + "- " + Core.AllTrim((string)oGetUDaje.FIELDGET(RegisterFields._ulica));
                     oGetUDaje.Skip();

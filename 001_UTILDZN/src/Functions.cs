@@ -29,7 +29,7 @@ namespace UTILDZN
             {
                 maDlzku = false;
                 if (__Usual.__InexactEquals(bezoznamu, __Usual._NIL)){
-                    ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Heslo nesmie byť kratšie ako " + RT.Functions.Str(MINHESLO, 2, 0) + " znakov") ).Show();
+                    new ErrorBox(__Usual._NIL, "Heslo nesmie byť kratšie ako " + RT.Functions.Str(MINHESLO, 2, 0) + " znakov").Show();
                 }
             }
 
@@ -66,14 +66,14 @@ namespace UTILDZN
             if (!(maDlzku && velkePismeno && cislo && bezDiakritiky))
             {
                 if (__Usual.__InexactEquals(bezoznamu, __Usual._NIL)){
-                    ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Heslo nesplňuje predpísané podmienky : \r\n\r\n- nesmie byť kratšie ako "
+                    new ErrorBox(__Usual._NIL, "Heslo nesplňuje predpísané podmienky : \r\n\r\n- nesmie byť kratšie ako "
                                                 + RT.Functions.Str(MINHESLO, 2, 0) + " znakov\r\n- nesmie obsahovať diakritiku"
-                                                + "\r\n- musí obsahovať aspoň jedno číslo\r\n- musí obsahovať aspoň jedno veľké písmeno") ).Show();
+                                                + "\r\n- musí obsahovať aspoň jedno číslo\r\n- musí obsahovať aspoň jedno veľké písmeno").Show();
                 }
-                return (__Usual) false;
+                return false;
             }
 
-            return (__Usual) true;
+            return true;
         }
 
         private static string SqlText(__Usual value)
@@ -94,13 +94,13 @@ namespace UTILDZN
             nasiel_problem = false;
             if ((Boolean) SQLnasiel(Global.Functions.SQL_UCTZDROJ + ".dbo.PARAMSAM","KOD='HASH_LOGIN' and HODNOTA='ANO'")) {
                 if (!(Boolean) KOHES(nacitane_HESLO,"bez oznamu")) {
-                    ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Pozor, prihlasovacie heslo nesplňuje stanovené požiadavky")).Show();
-                    return (__Usual) false;
+                    new ErrorBox(__Usual._NIL, "Pozor, prihlasovacie heslo nesplňuje stanovené požiadavky").Show();
+                    return false;
                 }
             }
             if ((Boolean) SQLnasiel(Global.Functions.SQL_UCTZDROJ + ".dbo.A_USER","UZIVATEL='"+SqlText(uziv)+"' and exe>' '")) {
                 nasiel_problem = true;
-                ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Nepovolené prihlasovanie na archívneho užívateľa") ).Show();
+                new ErrorBox(__Usual._NIL, "Nepovolené prihlasovanie na archívneho užívateľa").Show();
             }
             if (!nasiel_problem)
             {
@@ -109,22 +109,22 @@ namespace UTILDZN
                     retazec = (System.String) SQLnajdi_master("convert(varchar, HashBytes('MD5', '"+SqlText(Core.Functions.AllTrim((string) nacitane_HESLO))+"'), 2)");
                     if (Core.Functions.AllTrim(retazec)!=Core.Functions.AllTrim(heslo)) {
                         nasiel_problem = true;
-                        ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Chybné meno alebo heslo  v Autorizácii (HASH_LOGIN='ANO') ") ).Show();
-                        return (__Usual) false;
+                        new ErrorBox(__Usual._NIL, "Chybné meno alebo heslo  v Autorizácii (HASH_LOGIN='ANO') ").Show();
+                        return false;
                     }
                 } else
                 if (!(Boolean) SQLnasiel(Global.Functions.SQL_UCTZDROJ + ".dbo.A_USER","Uzivatel='"+SqlText(uziv)+"'")
                     || Core.Functions.AllTrim(Core.Functions.Upper((string) nacitane_HESLO)) != Core.Functions.AllTrim(Core.Functions.Upper(heslo)))
                 {
                     nasiel_problem = true;
-                    ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Chybné meno alebo heslo  v Autorizácii (HASH_LOGIN='NIE')") ).Show();
-                    return (__Usual) false;
+                    new ErrorBox(__Usual._NIL, "Chybné meno alebo heslo  v Autorizácii (HASH_LOGIN='NIE')").Show();
+                    return false;
                 }
             }
             if (nasiel_problem){
-                return (__Usual) false;
+                return false;
             }
-            return (__Usual) true;
+            return true;
         }
 
         [ClipperCallingConvention(new string[] { "tab", "stlpec", "podmienka" })]
@@ -137,34 +137,34 @@ namespace UTILDZN
             string retazec;
             cOpSQL1 = "";
             retazec = "";
-            cOpSQL1 = (System.String) ("Select hodn=" + stlpec);
+            cOpSQL1 = "Select hodn=" + stlpec;
             if (!__Usual.__InexactEquals(tab, __Usual._NIL)){
-                cOpSQL1 = (System.String) (cOpSQL1 + " from " + tab);
+                cOpSQL1 = cOpSQL1 + " from " + tab;
             }
             if (!__Usual.__InexactEquals(podmienka, __Usual._NIL) && !RT.Functions.Empty(podmienka)){
-                cOpSQL1 = (System.String) (cOpSQL1 + " where " + podmienka);
+                cOpSQL1 = cOpSQL1 + " where " + podmienka;
             }
             oSQL1 = new SQLSelect(cOpSQL1, Global.Functions.oSpojenie1);
             oSQL1.Execute();
-            if (__Usual.__InexactNotEquals(((global::VO.DataServer)oSQL1).Status, __Usual._NIL)){
-                ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, "Nepovolené prihlasovanie na archívneho užívateľa")).Show();
-                ((global::VO.DataServer)oSQL1).Close();
-                return (__Usual) retazec;
+            if (__Usual.__InexactNotEquals(oSQL1.Status, __Usual._NIL)){
+                new ErrorBox(__Usual._NIL, "Nepovolené prihlasovanie na archívneho užívateľa").Show();
+                oSQL1.Close();
+                return retazec;
             }
-            if (!(Boolean) ((global::VO.DataServer)oSQL1).BoF){
-                if (RT.Functions.__StringEquals(RT.Functions.ValType(((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn)), "C")){
-                    retazec = (string) ((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn);
+            if (!oSQL1.BoF){
+                if (RT.Functions.__StringEquals(RT.Functions.ValType(oSQL1.FIELDGET(ParamFields._hodn)), "C")){
+                    retazec = (string) oSQL1.FIELDGET(ParamFields._hodn);
                 } else
                 {
-                    retazec =  RT.Functions.Str(((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn));
+                    retazec =  RT.Functions.Str(oSQL1.FIELDGET(ParamFields._hodn));
                 }
             } else
             {
                 retazec = " ";
             }
 
-            ((global::VO.DataServer)oSQL1).Close();
-            return (__Usual) retazec;
+            oSQL1.Close();
+            return retazec;
         }
 
         [ClipperCallingConvention(new string[] { "prikaz" })]
@@ -175,15 +175,15 @@ namespace UTILDZN
             retazec = "";
             oSQL1 = new SQLSelect("Select hodn=" + prikaz, Global.Functions.oSpojenie1);
             oSQL1.Execute();
-            if (!(Boolean) ((global::VO.DataServer)oSQL1).BoF){
-                if (RT.Functions.__StringEquals(RT.Functions.ValType(((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn)), "C") ){
-                    retazec = (string) ((global::VO.DataServer)oSQL1).FIELDGET(ParamFields._hodn);
+            if (!oSQL1.BoF){
+                if (RT.Functions.__StringEquals(RT.Functions.ValType(oSQL1.FIELDGET(ParamFields._hodn)), "C") ){
+                    retazec = (string) oSQL1.FIELDGET(ParamFields._hodn);
                 } else {
                     retazec = "";
                 }
             }
-            ((global::VO.DataServer)oSQL1).Close();
-            return (__Usual) retazec;
+            oSQL1.Close();
+            return retazec;
         }
 
         [ClipperCallingConvention(new string[] { "tab", "podmienka" })]
@@ -193,25 +193,25 @@ namespace UTILDZN
             SQLSelect oSQL1;
             string cOpSQL1;
             cOpSQL1 = "";
-            cOpSQL1 = (System.String) ("Select top 1 * from " + tab);
+            cOpSQL1 = "Select top 1 * from " + tab;
             if (!__Usual.__InexactEquals(podmienka, __Usual._NIL)
                 && !RT.Functions.Empty(podmienka)) {
-                cOpSQL1 = (System.String) (cOpSQL1 + " where " + podmienka);
+                cOpSQL1 = cOpSQL1 + " where " + podmienka;
             }
             oSQL1 = new SQLSelect(cOpSQL1, Global.Functions.oSpojenie1);
             oSQL1.Execute();
-            if (__Usual.__InexactNotEquals(((global::VO.DataServer)oSQL1).Status, __Usual._NIL))
+            if (__Usual.__InexactNotEquals(oSQL1.Status, __Usual._NIL))
             {
-                ((global::VO.TextBox)new global::VO.ErrorBox(__Usual._NIL, cOpSQL1) ).Show();
-                ((global::VO.DataServer)oSQL1).Close();
-                return (__Usual) false;
+                new ErrorBox(__Usual._NIL, cOpSQL1).Show();
+                oSQL1.Close();
+                return false;
             }
-            if ((Boolean) ((global::VO.DataServer)oSQL1).BoF){
-                ((global::VO.DataServer)oSQL1).Close();
-                return (__Usual) false;
+            if (oSQL1.BoF){
+                oSQL1.Close();
+                return false;
             }
-            ((global::VO.DataServer)oSQL1).Close();
-            return (__Usual) true;
+            oSQL1.Close();
+            return true;
         }
 
         [ClipperCallingConvention(new string[] { })]
@@ -302,7 +302,7 @@ namespace UTILDZN
                 oSQLSELECT.Close();
                 return __Usual._NIL;
             }
-            if ((Boolean) oSQLSELECT.EoF && (Boolean) oSQLSELECT.BoF)
+            if (oSQLSELECT.EoF && oSQLSELECT.BoF)
             {
                 Global.Functions.SQL_FILTER = "";
                 Global.Functions.PodmTried = "";
@@ -327,7 +327,7 @@ namespace UTILDZN
                     oSQLSELECT.GoBottom();
                 } else
                 {
-                    while (!(Boolean) oSQLSELECT.EoF)
+                    while (!oSQLSELECT.EoF)
                     {
                         if (oSQLSELECT.FIELDGET(ParamFields._tmst) == TimeStamp)
                         {

@@ -138,7 +138,7 @@ public partial class W_Zmluvy : DataWindow
 
 		if ((bool)U.ShowSelError_xide(false, false, oPolP))
 		{
-			while (!(bool)oPolP.EoF)
+			while (!oPolP.EoF)
 			{
 				RT.AAdd(G.G_CISPOPIS, oPolP.FIELDGET(FieldSymbols._popis));
 				oPolP.Skip();

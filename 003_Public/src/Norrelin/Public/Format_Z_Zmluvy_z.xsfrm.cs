@@ -188,7 +188,7 @@ public partial class ContractDataWindow : VO.DataWindow
 		oServer.Execute();
 		if ((bool)Utilities.Functions.ShowSelError_xide(false, false, oServer))
 		{
-			while (!(bool)oServer.EoF)
+			while (!oServer.EoF)
 			{
 				RT.AAdd(Glob.G_CISPOPIS, oServer.FIELDGET(FieldSymbols._popis));
 				oServer.Skip();
