@@ -11,8 +11,7 @@ namespace SoltaZa
          {
          }
 
-         object nothing = null;
-         return new __Usual(nothing);
+         return __Usual._NIL;
       }
    }
 }

@@ -131,7 +131,7 @@ public partial class ContractDataWindow : VO.DataWindow
         {
             if (lDan)                   // Zmena PDP
             {
-                XSharp.RT.Functions.Send(Owner, "P_Zurnal", XSharp.RT.Functions.IVarGet(oServer, "tmst"), (XSharp.__Usual)Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "Zmluvy_z", oDCp_dan.Value, XSharp.__Usual._NIL, XSharp.RT.Functions.IVarGet(oServer, "p_dan"));
+                XSharp.RT.Functions.Send(Owner, "P_Zurnal", XSharp.RT.Functions.IVarGet(oServer, "tmst"), Global.Functions.CCODE, oDCRODCIS.Value, "U", "M", "Zmluvy_z", oDCp_dan.Value, XSharp.__Usual._NIL, XSharp.RT.Functions.IVarGet(oServer, "p_dan"));
             }
             BolaZmena = false;
         }

@@ -11,15 +11,15 @@ namespace Norrelin.Public
             // Read the record number before the window closes, so the browser can reopen on the
             // same record afterwards.
             __Usual recNo = IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO");
-            Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));
+            Send(Global.Functions.oHodinyOkno, "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));
             UpdateContract();
-            Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
+            Send(Global.Functions.oHodinyOkno, "hide");
             BolaZmena = false;
             EndWindow();
 
             // The browser reopens only after EndWindow, so it shows the state saved by
             // UpdateContract.
-            Send(new __Usual(oAktBrowser), "ReOpenPoplatokOkno", recNo);
+            Send(oAktBrowser, "ReOpenPoplatokOkno", recNo);
             return __Usual._NIL;
         }
 
@@ -46,7 +46,7 @@ namespace Norrelin.Public
             }
             EndWindow(true);
 
-            Send(new __Usual(oAktBrowser), "ReOpenPoplatokOkno", recNo);
+            Send(oAktBrowser, "ReOpenPoplatokOkno", recNo);
             return __Usual._NIL;
         }
 
@@ -64,22 +64,22 @@ namespace Norrelin.Public
                 oDCep_dan.Hide();
                 oDCeuhrp_dan.Hide();
                 oDCespolu.Hide();
-                Send(Browser, "RemoveColumn", new __Usual(oDBep_dan));
-                Send(Browser, "RemoveColumn", new __Usual(oDBeuhrp_dan));
-                Send(Browser, "RemoveColumn", new __Usual(oDBespolu));
+                Send(Browser, "RemoveColumn", oDBep_dan);
+                Send(Browser, "RemoveColumn", oDBeuhrp_dan);
+                Send(Browser, "RemoveColumn", oDBespolu);
             }
             // In list mode oAktBrowser is never set, so OK and Opustiť rely on the edit-mode
             // branch having run.
             if (IsNil(uExtra))
             {
                 Send(Browser, "SetStandardStyle", 0);
-                this.Menu = new __Usual(new Z_UPDATEMENU());
+                this.Menu = new Z_UPDATEMENU();
             }
             else
             {
                 oAktBrowser = __Usual.ToObject(uExtra);
                 ViewAs(new __Symbol("FORMVIEW"));
-                this.Menu = new __Usual(new UHRMENU());
+                this.Menu = new UHRMENU();
                 // PreValidate checks for this exact caption to recognise edit mode, so the two
                 // must stay identical.
                 this.Caption = "[Zmluvy_z-oprava]";
@@ -117,7 +117,7 @@ namespace Norrelin.Public
             if (oDCpor_cis.Value > 0 && Len(oDCrok.Value) > 0 &&
                 Len(oDCtyp_zml.Value) > 0 && Len(oDCstredisko.Value) != 0)
             {
-                oDCEVC.Value = (__Usual)(XSharp.Core.Functions.AllTrim(Str(oDCpor_cis.Value, 6)) + "/") +
+                oDCEVC.Value = XSharp.Core.Functions.AllTrim(Str(oDCpor_cis.Value, 6)) + "/" +
                     oDCrok.Value + "-" + XSharp.Core.Functions.RTrim(SubStr(XSharp.Core.Functions.AllTrim((string)oDCtyp_zml.Value), 1, 4)) + "/" +
                     XSharp.Core.Functions.AllTrim((string)oDCstredisko.Value);
             }
@@ -147,9 +147,9 @@ namespace Norrelin.Public
                 {
                     // Euro amounts are derived from the current tax values multiplied by GEuroKurz
                     // and are not entered directly.
-                    oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCp_dan.Value * Global.Functions.GEuroKurz));
-                    oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCuhrp_dan.Value * Global.Functions.GEuroKurz));
-                    oDCespolu.Value = Utilities.Functions.ZaokrDualSk((__Usual)((__Float)oDCspolu.Value * Global.Functions.GEuroKurz));
+                    oDCep_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCp_dan.Value * Global.Functions.GEuroKurz);
+                    oDCeuhrp_dan.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCuhrp_dan.Value * Global.Functions.GEuroKurz);
+                    oDCespolu.Value = Utilities.Functions.ZaokrDualSk((__Float)oDCspolu.Value * Global.Functions.GEuroKurz);
                 }
             }
             return __Usual._NIL;
@@ -161,10 +161,10 @@ namespace Norrelin.Public
             string record = "";
             __Usual where = Send(this.Owner, "ZistiWhere", IVarGet(__Usual.ToObject(Server), "SQLString"));
 
-            VO.SQLSelect select = new VO.SQLSelect((__Usual)"select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + where,
-                new __Usual(Global.Functions.oSpojenie1));
+            VO.SQLSelect select = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + where,
+                Global.Functions.oSpojenie1);
             select.Execute();
-            if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, new __Usual(select)))
+            if (!(bool)Utilities.Functions.ShowSelError_xide(false, false, select))
             {
                 Utilities.Functions.OZT("Chyba pri hľadaní max.rodcis1", where);
                 select.Close();
@@ -182,7 +182,7 @@ namespace Norrelin.Public
                 lastRec = (int)(select.FIELDGET(new __Symbol("POCETVIET")) + 1);
             }
             select.Close();
-            Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "Zmluvy_z", "Nová veta");
+            Send(Global.Functions.oHodinyOkno, "Info", "Zmluvy_z", "Nová veta");
 
             Send(this.Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
             record = (string)Norrelin.Public.Functions.InsZmluvy_z(lastRec);
@@ -195,10 +195,10 @@ namespace Norrelin.Public
             else
             {
                 Send(this.Owner, "Commit");
-                Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, record, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
+                Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, record, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
                 // The new record opens straight in the edit form.
                 Rôzne_Oprava();
-                Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
+                Send(Global.Functions.oHodinyOkno, "hide");
                 return __Usual._NIL;
             }
         }
@@ -220,7 +220,7 @@ namespace Norrelin.Public
             {
                 return __Usual._NIL;
             }
-            Send(new __Usual(Global.Functions.oHodinyOkno), "Info", "verej", "Vymazanie vety");
+            Send(Global.Functions.oHodinyOkno, "Info", "verej", "Vymazanie vety");
             tmst = (string)IVarGet(__Usual.ToObject(Server), "tmst");
             // The neighbour's tmst is read before the delete so the browser can reopen on it;
             // deleting the last record uses "EOF" instead.
@@ -240,7 +240,7 @@ namespace Norrelin.Public
                 }
             }
             // Single quotes in tmst are doubled so the value stays one SQL string literal.
-            command = (string)((__Usual)"delete from " + Global.Functions.G_FORMAT[0] + " where tmst='" + (tmst ?? "").Replace("'", "''") + "'");
+            command = "delete from " + Global.Functions.G_FORMAT[0] + " where tmst='" + (tmst ?? "").Replace("'", "''") + "'";
             // If the delete fails, nothing is journalled and the transaction is rolled back.
             if (!(bool)Send(this.Owner, "StmtExec", command))
             {
@@ -255,15 +255,15 @@ namespace Norrelin.Public
             // When no records remain, the window returns instead of reopening the browser.
             if (__Usual.__InexactEquals(lastRec, 0))
             {
-                Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
+                Send(Global.Functions.oHodinyOkno, "hide");
                 this._Návrat(-1);
                 return __Usual._NIL;
             }
             else
             {
-                Send(new __Usual(Global.Functions.oHodinyOkno), "hide");
-                Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, nextTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, new __Usual(this));
-                return new __Usual(this);
+                Send(Global.Functions.oHodinyOkno, "hide");
+                Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, nextTmst, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
+                return this;
             }
         }
 
@@ -279,12 +279,12 @@ namespace Norrelin.Public
             NaplnG_CISPOPIS();
             // Passing this window as the fourth argument puts the new window into edit mode in
             // PostInit.
-            object editWindow = new ContractDataWindow(this.Owner, __Usual._NIL, __Usual._NIL, new __Usual(this));
-            IVarPut(editWindow, "Size", new __Usual(Global.Functions.G_POPL_SIZE));
-            IVarPut(editWindow, "Origin", new __Usual(new VO.Point(1, 1)));
-            Send(new __Usual(editWindow), "show");
-            Send(new __Usual(editWindow), "EnableZmluvy_z");
-            Send(new __Usual(editWindow), "StavRiadok", new __Usual(this));
+            object editWindow = new ContractDataWindow(this.Owner, __Usual._NIL, __Usual._NIL, this);
+            IVarPut(editWindow, "Size", Global.Functions.G_POPL_SIZE);
+            IVarPut(editWindow, "Origin", new VO.Point(1, 1));
+            Send(editWindow, "show");
+            Send(editWindow, "EnableZmluvy_z");
+            Send(editWindow, "StavRiadok", this);
             return __Usual._NIL;
         }
     }

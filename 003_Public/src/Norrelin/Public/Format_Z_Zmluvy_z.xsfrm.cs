@@ -119,7 +119,7 @@ public partial class ContractDataWindow : VO.DataWindow
 		// Commit happens only when all four statements succeeded, since every failure path returns
 		// after Rollback.
 		RT.Send(Glob.oShellOkno, "Commit");
-		Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, (object)this);
+		Utilities.Functions.SP4_ReOpenPoplatokOkno(__Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, __Usual._NIL, this);
 		return __Usual._NIL;
 	}
 
