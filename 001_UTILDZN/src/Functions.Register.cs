@@ -20,62 +20,61 @@ namespace UTILDZN
         /// </summary>
         public static __Usual SkontrolujHeslo(string heslo, int uroven)
         {
-            int de;
-            bool d, e, f, g;
+            int minDlzka;
+            bool specialneZnaky, cislice, velkePismena, malePismena;
             string result = "";
 
             Konzola.WriteBeginningLine("UTILDZN.SkontrolujHeslo()");
             Konzola.WriteLine("UTILDZN.SkontrolujHeslo()", "Úroveň: " + Core.AllTrim(RT.Str(uroven)));
 
-            // Levels add rules cumulatively: de is the length bound, g lowercase, f uppercase, e
-            // digits, d special characters. Level 1 needs cases, level 2 adds digits, level 3 adds
-            // special characters, and level 4 keeps level 3's rules but raises de from 8 to 10.
+            // Levels add rules cumulatively. Level 1 needs cases, level 2 adds digits, level 3 adds
+            // special characters, and level 4 keeps level 3's rules but raises minDlzka from 8 to 10.
             switch (uroven)
             {
                 case 1:
-                    de = 4;
-                    g = true;
-                    f = true;
-                    e = false;
-                    d = false;
+                    minDlzka = 4;
+                    malePismena = true;
+                    velkePismena = true;
+                    cislice = false;
+                    specialneZnaky = false;
                     break;
                 case 2:
-                    de = 6;
-                    g = true;
-                    f = true;
-                    e = true;
-                    d = false;
+                    minDlzka = 6;
+                    malePismena = true;
+                    velkePismena = true;
+                    cislice = true;
+                    specialneZnaky = false;
                     break;
                 case 3:
-                    de = 8;
-                    g = true;
-                    f = true;
-                    e = true;
-                    d = true;
+                    minDlzka = 8;
+                    malePismena = true;
+                    velkePismena = true;
+                    cislice = true;
+                    specialneZnaky = true;
                     break;
                 case 4:
-                    de = 10;
-                    g = true;
-                    f = true;
-                    e = true;
-                    d = true;
+                    minDlzka = 10;
+                    malePismena = true;
+                    velkePismena = true;
+                    cislice = true;
+                    specialneZnaky = true;
                     break;
-                // Any other level turns every character rule off and sets de to 0, so every
+                // Any other level turns every character rule off and sets minDlzka to 0, so every
                 // password passes, an empty one too.
                 default:
-                    de = 0;
-                    g = false;
-                    f = false;
-                    e = false;
-                    d = false;
+                    minDlzka = 0;
+                    malePismena = false;
+                    velkePismena = false;
+                    cislice = false;
+                    specialneZnaky = false;
                     break;
             }
 
-            if (RT.Len(heslo) < de)
+            if (RT.Len(heslo) < minDlzka)
             {
-                result += "\r\n- musí mať aspoň " + Core.AllTrim(RT.Str(de)) + " znakov";
+                result += "\r\n- musí mať aspoň " + Core.AllTrim(RT.Str(minDlzka)) + " znakov";
             }
-            if (g)
+            if (malePismena)
             {
                 // The character classes are ASCII only: an accented letter such as "á" counts as
                 // neither lowercase nor uppercase. Regex.IsMatch throws on a null heslo, so levels
@@ -85,21 +84,21 @@ namespace UTILDZN
                     result += "\r\n- musí obsahovať malé písmená";
                 }
             }
-            if (f)
+            if (velkePismena)
             {
                 if (!Regex.IsMatch(heslo, "[A-Z]"))
                 {
                     result += "\r\n- musí obsahovať veľké písmená";
                 }
             }
-            if (e)
+            if (cislice)
             {
                 if (!Regex.IsMatch(heslo, "[0-9]"))
                 {
                     result += "\r\n- musí obsahovať číslice";
                 }
             }
-            if (d)
+            if (specialneZnaky)
             {
                 // Only the characters listed inside the brackets count; symbols such as '-', '_'
                 // or '+' do not satisfy this rule.

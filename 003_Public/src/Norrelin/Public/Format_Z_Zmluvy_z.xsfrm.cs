@@ -28,23 +28,23 @@ public partial class ContractDataWindow : VO.DataWindow
 		// Keeps only the bracketed part of the caption, brackets included, so earlier row text is
 		// dropped before new text is appended. For "Zmluvy [Z] Veta:3/10", At gives 8 and 10, and
 		// the kept text is "[Z]".
-		string xx = RT.SubStr(caption, OL, OP - OL + 1);
+		string retString = RT.SubStr(caption, OL, OP - OL + 1);
 		object oServerObject = __Usual.ToObject(RT.IVarGet(oBrowObject, "server"));
 		// RecNo and RecCount are formatted six wide and then trimmed, so the caption reads like
 		// "Veta:3/10".
-		xx += "  Veta:" + Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecNo"), 6));
-		xx += "/";
-		xx += Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecCount"), 6));
+		retString += "  Veta:" + Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecNo"), 6));
+		retString += "/";
+		retString += Core.AllTrim(RT.Str(RT.IVarGet(oServerObject, "RecCount"), 6));
 		// Filter and index are appended only when set, which keeps the caption short otherwise.
 		if (RT.Len(Glob.SQL_FILTER) != 0)
 		{
-			xx += " Filter:" + Glob.SQL_FILTER;
+			retString += " Filter:" + Glob.SQL_FILTER;
 		}
 		if (RT.Len(Glob.SQL_BYORDER) != 0)
 		{
-			xx += " Index:" + Glob.SQL_BYORDER;
+			retString += " Index:" + Glob.SQL_BYORDER;
 		}
-		RT.IVarPut(oBrowObject, "Caption", xx);
+		RT.IVarPut(oBrowObject, "Caption", retString);
 		return __Usual._NIL;
 	}
 
