@@ -230,7 +230,7 @@ namespace UTILDZN
                     cSQLString = "select HODNOTA as servername from " + Global.Functions.SQL_UCTZDROJ + ".dbo.PARAMSAM where KOD='NAZOV_SERVERA'";
                     oSQLSELECT = new VO.SQLSelect(cSQLString, Global.Functions.oSpojenie1);
                     oSQLSELECT.Execute();
-                    if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(__Usual.ToObject(oSQLSELECT.ErrInfo), "ReturnCode"), 0)) { // SQL skoncil bez chyby
+                    if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(oSQLSELECT.ErrInfo, "ReturnCode"), 0)) { // SQL skoncil bez chyby
                         SQLSERVER_NAME = Core.Functions.AllTrim((string) oSQLSELECT.FIELDGET(ParamFields._servername));
                         RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_USER, Global.Functions.SQL_PASSWORD, OleObject);
                     }
@@ -244,7 +244,7 @@ namespace UTILDZN
                 oSQLSELECT = new VO.SQLSelect(cSQLString, Global.Functions.oSpojenie1);
                 oSQLSELECT.Execute();
 
-                if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(__Usual.ToObject(oSQLSELECT.ErrInfo), "ReturnCode"), 0))
+                if (!RT.Functions.IsNil(oSQLSELECT.ErrInfo) && __Usual.__InexactEquals(RT.Functions.IVarGet(oSQLSELECT.ErrInfo, "ReturnCode"), 0))
                 { // SQL skoncil bez chyby
                     SQLSERVER_NAME = (string)oSQLSELECT.FIELDGET(ParamFields._servername);
                     RT.Functions.__InternalSend(Global.Functions.GOLEAutoObjectFenrevia, "NastavPrihlasovacieUdaje", SQLSERVER_NAME, Global.Functions.SQL_USER, Global.Functions.SQL_PASSWORD, OleObject);
@@ -294,7 +294,7 @@ namespace UTILDZN
             if (__Usual.__InexactEquals(TimeStamp, __Usual._NIL)) {
                 TimeStamp = "";
             }
-            cSQLString = (string) RT.Functions.IVarGet(__Usual.ToObject(RT.Functions.IVarGet(__Usual.ToObject(pAktBrowser), "server")), "SQLString");
+            cSQLString = (string) RT.Functions.IVarGet(RT.Functions.IVarGet(pAktBrowser, "server"), "SQLString");
             oSQLSELECT = new VO.SQLSelect(cSQLString, Global.Functions.oSpojenie1);
             oSQLSELECT.Execute();
             if (!(Boolean) ShowSelError_xide(false, false, oSQLSELECT))

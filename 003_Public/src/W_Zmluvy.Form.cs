@@ -228,9 +228,9 @@ public partial class W_Zmluvy : DataWindow
 	{
 		// The record number is captured before the window closes so the reopened view can return
 		// to the same row.
-		__Usual nRec = RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO");
+		__Usual nRec = RT.IVarGet(RT.IVarGet(oAktBrowser, "server"), "RECNO");
 
-		RT.Send(G.oHodinyOkno, "Info", "OK", RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "Name"));
+		RT.Send(G.oHodinyOkno, "Info", "OK", RT.IVarGet(RT.IVarGet(oAktBrowser, "server"), "Name"));
 
 		UpdZmluvy();
 
@@ -247,7 +247,7 @@ public partial class W_Zmluvy : DataWindow
 
 	public virtual __Usual Opustiť(params __Usual[] args)
 	{
-		__Usual nRec = RT.IVarGet(__Usual.ToObject(RT.IVarGet(oAktBrowser, "server")), "RECNO");
+		__Usual nRec = RT.IVarGet(RT.IVarGet(oAktBrowser, "server"), "RECNO");
 
 		if (BolaZmena)
 		{

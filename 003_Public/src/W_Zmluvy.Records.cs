@@ -115,7 +115,7 @@ public partial class W_Zmluvy : VO.DataWindow
     {
         int lPocetViet;
         string cTmst;
-        __Usual cWhere = RT.Send(this.Owner, "ZistiWhere", RT.IVarGet(__Usual.ToObject(Server), "SQLString"));
+        __Usual cWhere = RT.Send(this.Owner, "ZistiWhere", RT.IVarGet(Server, "SQLString"));
         string lc_stringSQL = "select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + cWhere;
         VO.SQLSelect oSelect = new VO.SQLSelect(lc_stringSQL, Global.Functions.oSpojenie1);
         oSelect.Execute();
@@ -133,7 +133,7 @@ public partial class W_Zmluvy : VO.DataWindow
         }
         oSelect.Close();
         RT.Send(Global.Functions.oHodinyOkno, "Info", "Zmluvy", "Nová veta");
-        RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(__Usual.ToObject(Server), "ks"));
+        RT.Send(this.Owner, "ZistiIdentUdaje", RT.IVarGet(Server, "ks"));
         cTmst = (string)Norrelin.Public.Functions.InsZmluvy(lPocetViet);
         // An empty tmst means the insert failed, so the transaction is rolled back.
         if (RT.Len(cTmst) == 0)
@@ -152,13 +152,13 @@ public partial class W_Zmluvy : VO.DataWindow
     [XSharp.Internal.ClipperCallingConvention(new string[] { })]
     public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
     {
-        __Usual nrec = RT.IVarGet(__Usual.ToObject(Server), "RECNO");
+        __Usual nrec = RT.IVarGet(Server, "RECNO");
         string lc_tmst_next = "";
-        __Usual rodC = RT.IVarGet(__Usual.ToObject(Server), "rodcis");
-        __Usual lnP_dan = RT.IVarGet(__Usual.ToObject(Server), "p_dan");
+        __Usual rodC = RT.IVarGet(Server, "rodcis");
+        __Usual lnP_dan = RT.IVarGet(Server, "p_dan");
         string lc_tmst_v = "";
         string lc_stringSQL;
-        __Usual lnPocetViet = RT.IVarGet(__Usual.ToObject(Server), "reccount");
+        __Usual lnPocetViet = RT.IVarGet(Server, "reccount");
         VO.TextBox oBox = new VO.TextBox(this.Owner, "Vymazanie", "Skutočne chceš vymazať?");
         oBox.Type = VO.TextBox.BUTTONYESNO + VO.TextBox.BOXICONQUESTIONMARK;
         // Proceeds only on Yes.
@@ -168,7 +168,7 @@ public partial class W_Zmluvy : VO.DataWindow
         }
 
         RT.Send(Global.Functions.oHodinyOkno, "Info", "verej", "Vymazanie vety");
-        lc_tmst_v = (string)RT.IVarGet(__Usual.ToObject(Server), "tmst");
+        lc_tmst_v = (string)RT.IVarGet(Server, "tmst");
         // When the record being deleted is last, the window reopens at "EOF". Otherwise the next
         // record's tmst is read and the server steps back onto the record being deleted. If that
         // skip reaches EOF, the next tmst stays empty.
@@ -179,9 +179,9 @@ public partial class W_Zmluvy : VO.DataWindow
         else
         {
             RT.Send(Server, "skip");
-            if (!(bool)RT.IVarGet(__Usual.ToObject(Server), "EOF"))
+            if (!(bool)RT.IVarGet(Server, "EOF"))
             {
-                lc_tmst_next = (string)RT.IVarGet(__Usual.ToObject(Server), "tmst");
+                lc_tmst_next = (string)RT.IVarGet(Server, "tmst");
                 RT.Send(Server, "skip", -1);
             }
         }
@@ -217,7 +217,7 @@ public partial class W_Zmluvy : VO.DataWindow
     public virtual __Usual Rôzne_Oprava(params __Usual[] args)
     {
         // BOF and EOF together mean the selection is empty.
-        if ((bool)RT.IVarGet(__Usual.ToObject(Server), "BOF") && (bool)RT.IVarGet(__Usual.ToObject(Server), "EOF"))
+        if ((bool)RT.IVarGet(Server, "BOF") && (bool)RT.IVarGet(Server, "EOF"))
         {
             Utilities.Functions.OZT("Oznam", "Prázdny výber");
             return __Usual._NIL;

@@ -145,7 +145,7 @@ public partial class ContractDataWindow : VO.DataWindow
         var oWindow = new ContractDataWindow(Owner, XSharp.__Usual._NIL, XSharp.__Usual._NIL, this);
         XSharp.RT.Functions.IVarPut(oWindow, "Size", Global.Functions.G_POPL_SIZE);
         XSharp.RT.Functions.IVarPut(oWindow, "Origin", new VO.Point(1, 1));
-        XSharp.RT.Functions.Send(oWindow, "CelkPrepocet", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "SQLString"));
+        XSharp.RT.Functions.Send(oWindow, "CelkPrepocet", XSharp.RT.Functions.IVarGet(Server, "SQLString"));
 
         Utilities.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, this);
         return XSharp.__Usual._NIL;
@@ -156,7 +156,7 @@ public partial class ContractDataWindow : VO.DataWindow
         var oWindow = new ContractDataWindow(Owner, XSharp.__Usual._NIL, XSharp.__Usual._NIL, this);
         XSharp.RT.Functions.IVarPut(oWindow, "Size", Global.Functions.G_POPL_SIZE);
         XSharp.RT.Functions.IVarPut(oWindow, "Origin", new VO.Point(1, 1));
-        XSharp.RT.Functions.Send(oWindow, "CelkPrepocet", XSharp.RT.Functions.IVarGet(XSharp.__Usual.ToObject(Server), "SQLString"), true);  // s bohat. nedoplatkom
+        XSharp.RT.Functions.Send(oWindow, "CelkPrepocet", XSharp.RT.Functions.IVarGet(Server, "SQLString"), true);  // s bohat. nedoplatkom
 
         Utilities.Functions.SP4_ReOpenPoplatokOkno(XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, XSharp.__Usual._NIL, this);
         return XSharp.__Usual._NIL;

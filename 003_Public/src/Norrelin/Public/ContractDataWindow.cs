@@ -10,8 +10,8 @@ namespace Norrelin.Public
         {
             // Read the record number before the window closes, so the browser can reopen on the
             // same record afterwards.
-            __Usual recNo = IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO");
-            Send(Global.Functions.oHodinyOkno, "Info", "OK", IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "Name"));
+            __Usual recNo = IVarGet(IVarGet(oAktBrowser, "server"), "RECNO");
+            Send(Global.Functions.oHodinyOkno, "Info", "OK", IVarGet(IVarGet(oAktBrowser, "server"), "Name"));
             UpdateContract();
             Send(Global.Functions.oHodinyOkno, "hide");
             BolaZmena = false;
@@ -26,7 +26,7 @@ namespace Norrelin.Public
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
         public virtual __Usual Opustiť(params __Usual[] args)
         {
-            __Usual recNo = IVarGet(__Usual.ToObject(IVarGet(oAktBrowser, "server")), "RECNO");
+            __Usual recNo = IVarGet(IVarGet(oAktBrowser, "server"), "RECNO");
 
             // The confirmation is asked only when PreValidate has marked the form as changed.
             if (BolaZmena)
@@ -159,7 +159,7 @@ namespace Norrelin.Public
         public virtual __Usual Rôzne_Nová_veta(params __Usual[] args)
         {
             string record = "";
-            __Usual where = Send(this.Owner, "ZistiWhere", IVarGet(__Usual.ToObject(Server), "SQLString"));
+            __Usual where = Send(this.Owner, "ZistiWhere", IVarGet(Server, "SQLString"));
 
             VO.SQLSelect select = new VO.SQLSelect("select POcetViet=Max(rodcis1) from " + Global.Functions.G_FORMAT[0] + " where " + where,
                 Global.Functions.oSpojenie1);
@@ -184,7 +184,7 @@ namespace Norrelin.Public
             select.Close();
             Send(Global.Functions.oHodinyOkno, "Info", "Zmluvy_z", "Nová veta");
 
-            Send(this.Owner, "ZistiIdentUdaje", IVarGet(__Usual.ToObject(Server), "ks"));
+            Send(this.Owner, "ZistiIdentUdaje", IVarGet(Server, "ks"));
             record = (string)Norrelin.Public.Functions.InsZmluvy_z(lastRec);
             // An empty result means the insert failed, so the transaction is rolled back.
             if (Len(record) == 0)
@@ -206,13 +206,13 @@ namespace Norrelin.Public
         [XSharp.Internal.ClipperCallingConvention(new string[] { })]
         public virtual __Usual Rôzne_Vymaž_vetu(params __Usual[] args)
         {
-            __Usual recNo = IVarGet(__Usual.ToObject(Server), "RECNO");
+            __Usual recNo = IVarGet(Server, "RECNO");
             string command = "";
-            __Usual rodCis = IVarGet(__Usual.ToObject(Server), "rodcis");
-            __Usual tax = IVarGet(__Usual.ToObject(Server), "p_dan");
+            __Usual rodCis = IVarGet(Server, "rodcis");
+            __Usual tax = IVarGet(Server, "p_dan");
             string tmst = "";
             string nextTmst = "";
-            __Usual lastRec = IVarGet(__Usual.ToObject(Server), "reccount");
+            __Usual lastRec = IVarGet(Server, "reccount");
 
             VO.TextBox box = new VO.TextBox(this.Owner, "Vymazanie", "Skutočne chceš vymazať?");
             box.Type = VO.TextBox.BUTTONYESNO + VO.TextBox.BOXICONQUESTIONMARK;
@@ -221,7 +221,7 @@ namespace Norrelin.Public
                 return __Usual._NIL;
             }
             Send(Global.Functions.oHodinyOkno, "Info", "verej", "Vymazanie vety");
-            tmst = (string)IVarGet(__Usual.ToObject(Server), "tmst");
+            tmst = (string)IVarGet(Server, "tmst");
             // The neighbour's tmst is read before the delete so the browser can reopen on it;
             // deleting the last record uses "EOF" instead.
             if (__Usual.__InexactEquals(recNo, lastRec))
@@ -233,9 +233,9 @@ namespace Norrelin.Public
                 // The cursor steps forward and then back, keeping its position. If the step
                 // reaches EOF, no step back is made and nextTmst stays empty.
                 Send(Server, "skip");
-                if (!(bool)IVarGet(__Usual.ToObject(Server), "EOF"))
+                if (!(bool)IVarGet(Server, "EOF"))
                 {
-                    nextTmst = (string)IVarGet(__Usual.ToObject(Server), "tmst");
+                    nextTmst = (string)IVarGet(Server, "tmst");
                     Send(Server, "skip", -1);
                 }
             }
@@ -271,7 +271,7 @@ namespace Norrelin.Public
         public virtual __Usual Rôzne_Oprava(params __Usual[] args)
         {
             // BOF and EOF are both true only when the selection is empty.
-            if ((bool)IVarGet(__Usual.ToObject(Server), "BOF") && (bool)IVarGet(__Usual.ToObject(Server), "EOF"))
+            if ((bool)IVarGet(Server, "BOF") && (bool)IVarGet(Server, "EOF"))
             {
                 Utilities.Functions.OZT("Oznam", "Prázdny výber");
                 return __Usual._NIL;

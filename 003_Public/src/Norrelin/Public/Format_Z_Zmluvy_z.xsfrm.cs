@@ -207,7 +207,7 @@ public partial class ContractDataWindow : VO.DataWindow
 			pserver = RT.IVarGet(oAktBrowser, "server");
 		}
 
-		__Usual Field(string name) => RT.IVarGet(__Usual.ToObject(pserver), name);
+		__Usual Field(string name) => RT.IVarGet(pserver, name);
 		string Text(string name) => Core.AllTrim((string)Field(name));
 
 		oDCRODCIS.Value = Field("rodcis");
