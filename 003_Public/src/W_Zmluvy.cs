@@ -857,7 +857,7 @@ public virtual __Usual zvyspok
 	[ClipperCallingConvention(new string[] { })]
 	public virtual __Usual btnInsertUctoZmluvy(params __Usual[] args)
 	{
-		int ii;
+		int nZaznam;
 
 		// Transfer is refused while the contract's validity start date is empty; nothing is sent
 		// and POV_EVC keeps its current value.
@@ -869,12 +869,12 @@ public virtual __Usual zvyspok
 
 		// The accounting register receives only the two RODCIS values, the surname and the prav
 		// checkbox value; it returns the new register number, or -1 when the write fails.
-		ii = (int)Uctovnictvo.Functions.InsertUctoZmluvy(oDCRODCIS.Value, oDCRODCIS1.Value,
+		nZaznam = (int)Uctovnictvo.Functions.InsertUctoZmluvy(oDCRODCIS.Value, oDCRODCIS1.Value,
 			oDCPRIEZVISKO.Value, oDCprav.Value);
 
 		// On -1 the stored register number is cleared, so a failed transfer never leaves an
 		// earlier number showing as if it still applied.
-		if (ii == -1)
+		if (nZaznam == -1)
 		{
 			Utilities.Functions.OZT("Chyba", "Chyba pri zápise zmluvy do zmlúv pre zverejnenie");
 			oDCPOV_EVC.Value = "";
@@ -883,7 +883,7 @@ public virtual __Usual zvyspok
 		{
 			// Str pads the number with leading spaces, so AllTrim keeps the stored register number
 			// as bare digits.
-			oDCPOV_EVC.Value = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(ii));
+			oDCPOV_EVC.Value = XSharp.Core.Functions.AllTrim(XSharp.RT.Functions.Str(nZaznam));
 		}
 		return __Usual._NIL;
 	}
